@@ -1,0 +1,8 @@
+using UnityEngine;
+/// <summary>
+/// Holds one integer identifier set on the component.
+/// </summary>
+public class ID : MonoBehaviour
+{
+	public int IDnum;
+}

@@ -14,45 +14,6 @@ using ArabicSupport;//import arabic support DLL for right-to-left language displ
 
 public partial class GameInfoController : MonoBehaviour
 {
-    #region languages
-    public enum Language
-    {
-        //LANGUAGES:
-        English, French, German, Italian, Spanish, Portuguese, Japanese, Korean, Russian, Arabic, Chinese_Trd, Chinese_Sim, Thai, Indonesian, Turkish, Svenska,
-        //
-        Count
-    }
-    public enum Word
-    {
-        Shop,
-        Exit, Daily, Pause, Resume, Cashmap,
-        Cash, Shells, Unlock, CurrentPercentage, boost, Play, minimize_game, back,total_cash_collected,
-        Leaderboard, Achievement,
-        Goodies, JetpackGunsAndCannons, CharacterSelection, Jetpack, Guns, Cannons, Characters,
-        Select, Selected, Buy, Need, MoreCash, MoreShells, NotEnough, More,
-        Something, SiriusBlackAppeared, Stole, Of, Awake_text_before_stole, Awake_text_after_stole, Gamble_Loss1, Gamble_Loss2, Gamble_Loss3, Gamble_Win1, Vault_Amount_Text,
-        seconds, Altitude,
-        Rocket_Bought_Inventory, Nuke_Bought_Inventory, Star_Bought_Inventory, Wings_Bought_Inventory, Bronze_Boots_Bought_Inventory,
-        MadeByGarteRia, Thanks_For_Playing,
-        Vote_To_Add_Chars_BTN_MSG, Vote_To_Add_Chars_POPUP,
-        Unlocked_New_Mario,
-        Click_To_Continue,
-        Game_Menu_Coins_pickedup,
-
-        Quit,
-        Music,
-        Tutorials,
-        Language,
-
-        Goomba,
-        Bird,
-        Bombs,
-        Ground_Spikes,
-
-        Free
-    };
-    #endregion
-
     #region SET MUSIC!
     public void Set_Music()
     {

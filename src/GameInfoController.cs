@@ -3,7 +3,6 @@ using System.Collections;
 using UnityEngine.Advertisements;
 using System;
 using System.Collections.Generic;
-using AssemblyCSharp;
 using System.Xml.Serialization;
 using LitJson;
 using System.IO;
@@ -1115,7 +1114,8 @@ public partial class GameInfoController : MonoBehaviour
 
         // Parsing comes only after the text is fully available. LoadJsonValues relies on
         // jsonDataConvert being set here, so the two calls must stay in this order.
-        jsonDataConvert = JsonMapper.ToObject(result);
+        // The file marks its section names with a run of "<" (e.g. "ENEMIES<<<<"); the reads use the bare names.
+        jsonDataConvert = JsonMapper.ToObject(System.Text.RegularExpressions.Regex.Replace(result, "<+\":", "\":"));
         LoadJsonValues();
     }
 

@@ -170,14 +170,14 @@ public class Message_Before_Start_Script : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Shows the present window; the label reads +50 but only 25 shells are added.
+	/// Shows the present window and adds its 25 shells.
 	/// </summary>
 	public void Show_Present_And_Review_Game()
 	{
 		sr.sprite = goomba_2;
 		txt2.text = GameInfoController.TranslateWord(GameInfoController.Word.new_present);
 		shells_reward_num.transform.parent.parent.gameObject.SetActive(true);
-		shells_reward_num.text = "+50";
+		shells_reward_num.text = "+25";
 		txtBtn.text = GameInfoController.TranslateWord(GameInfoController.Word.okay);
 		txt2.GetComponent<RectTransform>().anchoredPosition = new Vector2(1.73f, 2.6399f);
 		txt2.GetComponent<RectTransform>().sizeDelta = new Vector2(689.99f, 158.13f);

@@ -301,7 +301,7 @@ public class Social_Controller : MonoBehaviour
     {
         if (cc.Logged_In == true)
         {
-            if(cc.number_of_times_hit_bombs == 20)
+            if(cc.number_of_times_hit_ground_spikes == 20)
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_SPIKES_HIT", 100f, (bool success) =>
                 {

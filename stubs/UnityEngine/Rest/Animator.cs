@@ -1,0 +1,50 @@
+// Stand-in for the Unity engine's Animator and RuntimeAnimatorController: keeps the state last played and the parameters set.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class RuntimeAnimatorController : Object
+    {
+    }
+
+    public class Animator : Behaviour
+    {
+        public RuntimeAnimatorController runtimeAnimatorController;
+        public float speed = 1f;
+        // The state name last given to Play, and the normalized time it was started at.
+        public string CurrentState;
+        public float CurrentNormalizedTime;
+        // Parameters by name (lists, so that a copied Animator gets its own).
+        List<string> names = new List<string>();
+        List<object> values = new List<object>();
+
+        public void Play(string stateName) { Play(stateName, -1, 0f); }
+        public void Play(string stateName, int layer) { Play(stateName, layer, 0f); }
+
+        public void Play(string stateName, int layer, float normalizedTime)
+        {
+            CurrentState = stateName;
+            CurrentNormalizedTime = normalizedTime;
+        }
+
+        void Set(string name, object value)
+        {
+            int i = names.IndexOf(name);
+            if (i < 0) { names.Add(name); values.Add(value); } else values[i] = value;
+        }
+
+        object Get(string name)
+        {
+            int i = names.IndexOf(name);
+            return i < 0 ? null : values[i];
+        }
+
+        public void SetBool(string name, bool value) { Set(name, value); }
+        public bool GetBool(string name) { object v = Get(name); return v is bool && (bool)v; }
+        public void SetTrigger(string name) { Set(name, true); }
+        public void SetFloat(string name, float value) { Set(name, value); }
+        public float GetFloat(string name) { object v = Get(name); return v is float ? (float)v : 0f; }
+        public void SetInteger(string name, int value) { Set(name, value); }
+        public int GetInteger(string name) { object v = Get(name); return v is int ? (int)v : 0; }
+    }
+}

@@ -1,17 +1,37 @@
 using UnityEngine;
 
 /// <summary>
-/// The character shop, opened over the game from the game-over window.
+/// The character shop, opened over the game from the game-over window. Closing puts back what
+/// opening it turned off (ClickedCharacterShop and Open_CharShop), saves and removes the shop.
 /// </summary>
 public class characterShop : MonoBehaviour {
 
 	public charScroller charScrollerScriptRef;
 
+	GameInfoController cc;
+
+	/// <summary>
+	/// Run by Open_CharShop each time the shop is opened. The fade's "close_charshop" reaches the
+	/// open shop through the game-over window's charSelectShop.
+	/// </summary>
 	public void OnEveryStart () {
-		// Filled in by the shop issue.
+		cc = GameInfoController.control;
+		cc.gameOverScriptRef.charSelectShop = gameObject;
 	}
 
+	public void Clicked_Close_CharShop () {
+		AudioController.control.clickMenuSound ();
+		cc.fade.DoFade ("close_charshop");
+	}
+
+	/// <summary>
+	/// Run by the fade while the screen is covered.
+	/// </summary>
 	public void Close_CharShop () {
-		// Filled in by the shop issue.
+		charScrollerScriptRef.DontConst (true);
+		// Undoes GUIScript.Mute_Intro_Sounds.
+		AudioController.control.unpaused.TransitionTo (0.1f);
+		cc.gameOverScriptRef.Closed_Shop ();
+		Destroy (gameObject);
 	}
 }

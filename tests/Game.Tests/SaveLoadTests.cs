@@ -7,16 +7,8 @@ public class SaveLoadTests
     [Fact]
     public void Save_writes_the_progress_file_and_Load_reads_it_back()
     {
-        EngineHost.Reset();
-        GameInfoController.control = null;
-        Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
-        GameObject holder = new GameObject("GameInfoController");
-        holder.SetActive(false);
-        GameInfoController cc = holder.AddComponent<GameInfoController>();
-        GameObject fade = new GameObject("fade");
-        fade.SetActive(false);
-        cc.fade = fade.AddComponent<FadeScript>();
-        holder.SetActive(true);
+        string dir = Directory.CreateTempSubdirectory().FullName;
+        GameInfoController cc = Game.Start(dir, 1, SystemLanguage.English);
 
         cc.playerGold = 1234;
         cc.playerShells = 56;
@@ -27,7 +19,7 @@ public class SaveLoadTests
         cc.distanceRecord = 0f;
         cc.Load();
 
-        Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "playerInfo.dat")));
+        Assert.True(File.Exists(Path.Combine(dir, "playerInfo.dat")));
         Assert.Equal(1234, cc.playerGold);
         Assert.Equal(56, cc.playerShells);
         Assert.Equal(789f, cc.distanceRecord);

@@ -20,6 +20,7 @@ public static class Prefabs
 		foreach (int n in new[] { 1, 2, 4, 6, 7, 8, 9, 10, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 32, 33, 34 })
 			Resources.Register("enemies/enemy_" + n + "/enemy_" + n, Enemy(n));
 		Menus.RegisterAll();
+		Scenery.RegisterAll();
 	}
 
 	// ---- the character (all characters share this prefab; Set_Unit swaps the art) ----
@@ -167,15 +168,16 @@ public static class Prefabs
 		}, typeof(cannon_5Script), typeof(SpriteRenderer));
 	}
 
-	// Ballista: aimed like a cannon; the character rides the bolt (arrowRB) hinged to it.
+	// Ballista: aimed like a cannon; the character rides the bolt (arrowRB) hinged to it. Its barrel sits 20 degrees
+	// above the turret's x axis, which the script's 70-degree aim offset turns onto the touch.
 	static GameObject Ballista()
 	{
 		return Make.Prefab("cannon_7fab", c =>
 		{
 			cannon_7Script s = c.GetComponent<cannon_7Script>();
 			s.turret = At(c, "turret", 0f, 1f);
-			s.turretEnd = At(s.turret, "turretEnd", 2f, 0f);
-			s.fixShootRotationPos = At(s.turret, "shoot rotation fix", -1f, 0f);
+			s.turretEnd = At(s.turret, "turretEnd", 1.8794f, 0.684f);
+			s.fixShootRotationPos = At(s.turret, "shoot rotation fix", -0.9397f, -0.342f);
 			GameObject arrow = At(s.turret, "bolt", 0.5f, 0f);
 			arrow.AddComponent<SpriteRenderer>();
 			s.arrowRB = Body(arrow, true);
@@ -230,7 +232,7 @@ public static class Prefabs
 
 	static readonly int[] Circles = { 2, 6, 9, 17, 18, 22, 32, 33 };
 	static readonly int[] Bodies = { 6, 16, 23, 26, 28, 32, 33, 34 };
-	static readonly int[] Flying = { 6, 8, 9, 12, 16, 17, 22, 26, 27, 29, 32, 33 };
+	static readonly int[] Flying = { 6, 8, 9, 12, 16, 17, 22, 27, 29, 32, 33 };
 
 	static GameObject Enemy(int n)
 	{
@@ -248,9 +250,11 @@ public static class Prefabs
 			// Clean-up of what falls behind, as ItemDeleter* name them.
 			if (n == 7) e.AddComponent<ItemDisabler>().howFar = 10f;
 			else if (n == 8) e.AddComponent<ItemDeleterPureDistance>();
-			else if (n == 10 || n == 14 || n == 28) e.AddComponent<ItemDeleterWithValue>().howFar = 10f;
+			// The tank comes from 10 past the view's left edge (cameraDivided + 10), so it is kept a little further back.
+			else if (n == 10 || n == 14 || n == 28) e.AddComponent<ItemDeleterWithValue>().howFar = n == 28 ? 20f : 10f;
 			else if (n == 6 || n == 16 || n == 29 || Array.IndexOf(Flying, n) >= 0) e.AddComponent<ItemDeleterPureDistanceValue>().distance = 60f;
-			else e.AddComponent<ItemDeleter>();
+			// Kogu removes itself (and clears koguSpawned); a deleter would cut its punch-and-kick short.
+			else if (n != 26) e.AddComponent<ItemDeleter>();
 
 			switch (n)
 			{

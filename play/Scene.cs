@@ -108,6 +108,9 @@ public static class Scene
 		// Awake and started with the scene; GameLevelController hides it before the first launch.
 		GameOverWindowScript gow = over.GetComponent<GameOverWindowScript>();
 		gow.distanceReachedTXTTranslation = Make.Obj("distance reached", over, typeof(Text), typeof(LetterSpacing)).GetComponent<Text>();
+		// The shop button's star animates only once the window finds something to buy.
+		gow.smallstar_shop = Make.Obj("small star shop", over, typeof(Image), typeof(Animator)).GetComponent<Animator>();
+		gow.smallstar_shop.enabled = false;
 		gow.GameOverRewardPrefab = Make.Prefab("reward box", b =>
 		{
 			TwoTextChilds two = b.GetComponent<TwoTextChilds>();

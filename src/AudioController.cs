@@ -238,7 +238,7 @@ public class AudioController : MonoBehaviour
 
         potato_head_1_file_id = AndroidNativeAudio.load ("Android_Native_Audio/potatohead_1.wav");
 
-        potato_head_2_file_id = AndroidNativeAudio.load ("Android_Native_Audio/potatohead_1.wav");
+        potato_head_2_file_id = AndroidNativeAudio.load ("Android_Native_Audio/potatohead_2.wav");
 
    
 		if (cc.selectedGun == 0) {

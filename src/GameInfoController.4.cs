@@ -126,6 +126,7 @@ public partial class GameInfoController : MonoBehaviour
     {
         if (!control.GUIScriptRef.message_before_game_window.activeSelf)
         {
+            control.GUIScriptRef.message_before_game_window.transform.parent.gameObject.SetActive(true);
             control.GUIScriptRef.message_before_game_window.gameObject.SetActive(true);
 
             Camera.main.transform.parent.parent.transform.GetComponent<CameraFollow>().enabled = false;

@@ -1213,19 +1213,6 @@ if(Advertisement.isReady ()) {
 		shop.GetComponent<characterShop> ().OnEveryStart ();
 		shop.GetComponent<characterShop> ().charScrollerScriptRef.DontConst(false);
 	}
-
-	/// <summary>
-	/// Run by either shop as it closes: turns back on what the shop's click and Open_ turned off,
-	/// puts this window back in place and saves.
-	/// </summary>
-	public void Closed_Shop(){
-		transform.localPosition = new Vector2 (transform.localPosition.x, 0);
-		cc.cameramain.enabled = true;
-		cc.unit.GetComponent<UnitScript>().enabled = true;
-		cc.GroundAndSkyRef.GetComponent<GroundAndSky>().enabled = true;
-		cc.settings_button_ref.GetComponent<Button>().enabled = true;
-		cc.Save ();
-	}
 	
 	
 	/// <summary>

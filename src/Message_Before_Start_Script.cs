@@ -62,6 +62,7 @@ public class Message_Before_Start_Script : MonoBehaviour
 			txt2.resizeTextMaxSize = 200;
 			shells_reward_num.text = "+25";
 			shells_reward_num.transform.parent.parent.gameObject.SetActive(true);
+			base.gameObject.transform.parent.gameObject.SetActive(true);
 			txtBtn.text = GameInfoController.TranslateWord(GameInfoController.Word.okay);
 			// The reward is added and won_something cleared before saving, so it is granted only
 			// once.

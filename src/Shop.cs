@@ -80,7 +80,13 @@ public class Shop : MonoBehaviour {
 	/// </summary>
 	public void Close_Shop () {
 		cc.cannonScrollerXpos = cannonScrollerRef.holderMover.localPosition.x;
-		cc.gameOverScriptRef.Closed_Shop ();
+		// Puts the game-over window back in place and turns back on what was on before the shop opened;
+		// the main camera and GroundAndSky stay off, as the game over left them.
+		Transform window = cc.gameOverScriptRef.transform;
+		window.localPosition = new Vector2 (window.localPosition.x, 0);
+		cc.unit.GetComponent<UnitScript> ().enabled = true;
+		cc.settings_button_ref.GetComponent<Button> ().enabled = true;
+		cc.Save ();
 		Destroy (gameObject);
 	}
 

@@ -133,7 +133,7 @@ public class Social_Controller : MonoBehaviour
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_GOOMBA_100", 100f, (bool success) =>
                 {
-                    if(success == true){ cc.goomba_bonus_bounce = 1.4f; cc.Save(); }
+                    if(success == true && cc.goomba_bonus_bounce < 1.4f){ cc.goomba_bonus_bounce = 1.4f; cc.Save(); }
                 });
             }
 
@@ -141,7 +141,7 @@ public class Social_Controller : MonoBehaviour
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_GOOMBA_50", 100f, (bool success) =>
                 {
-                    if (success == true) { cc.goomba_bonus_bounce = 1.3f; cc.Save(); }
+                    if (success == true && cc.goomba_bonus_bounce < 1.3f) { cc.goomba_bonus_bounce = 1.3f; cc.Save(); }
                 });
             }
 
@@ -149,7 +149,7 @@ public class Social_Controller : MonoBehaviour
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_GOOMBA_25", 100f, (bool success) =>
                 {
-                    if (success == true) { cc.goomba_bonus_bounce = 1.2f; cc.Save(); }
+                    if (success == true && cc.goomba_bonus_bounce < 1.2f) { cc.goomba_bonus_bounce = 1.2f; cc.Save(); }
                 });
             }
 
@@ -157,7 +157,7 @@ public class Social_Controller : MonoBehaviour
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_GOOMBA_10", 100f, (bool success) =>
                 {
-                    if (success == true) { cc.goomba_bonus_bounce = 1.1f; cc.Save(); }
+                    if (success == true && cc.goomba_bonus_bounce < 1.1f) { cc.goomba_bonus_bounce = 1.1f; cc.Save(); }
                 });
             }
 
@@ -242,7 +242,7 @@ public class Social_Controller : MonoBehaviour
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_BOMBS_100", 100f, (bool success) =>
                 {
-                    if (success == true) { cc.bombs_bonus_bounce = 1.6f; cc.Save(); }
+                    if (success == true && cc.bombs_bonus_bounce < 1.6f) { cc.bombs_bonus_bounce = 1.6f; cc.Save(); }
                 });
             }
 
@@ -251,7 +251,7 @@ public class Social_Controller : MonoBehaviour
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_BOMBS_50", 100f, (bool success) =>
                 {
-                    if (success == true) { cc.bombs_bonus_bounce = 1.3f; cc.Save(); }
+                    if (success == true && cc.bombs_bonus_bounce < 1.3f) { cc.bombs_bonus_bounce = 1.3f; cc.Save(); }
                 });
             }
 
@@ -259,7 +259,7 @@ public class Social_Controller : MonoBehaviour
             {
                 Social.ReportProgress("ACHIEVEMENT_ID_BOMBS_20", 100f, (bool success) =>
                 {
-                    if (success == true) { cc.bombs_bonus_bounce = 1.1f; cc.Save(); }
+                    if (success == true && cc.bombs_bonus_bounce < 1.1f) { cc.bombs_bonus_bounce = 1.1f; cc.Save(); }
                 });
             }
         }

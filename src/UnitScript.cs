@@ -322,9 +322,9 @@ public class UnitScript: MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Ends the run on the unit side and then hands over to cc.GAMEOVERFUNCTION. The daily record
-	/// box is enabled only when the run's true distance (x plus distanceOffsetter90000) reached the
-	/// daily record.
+	/// Ends the run on the unit side and then hands over to cc.GAMEOVERFUNCTION. The run's true
+	/// distance (x plus distanceOffsetter90000) becomes the record or the daily record when it reached
+	/// them; the daily record box is enabled only when it reached the daily record.
 	/// </summary>
 	public void GAMEOVERFUNCTION(bool need_to_click_for_gameover_to_appear) {
 		// IF DEAD, PLAY DIE SOUND
@@ -334,7 +334,11 @@ public class UnitScript: MonoBehaviour {
 
 		isAutomaticGunAllowedToLoop = false;
 		cc.GameLevelControllerScriptRef.distanceRecordBox.GetComponent<YourBestRecordBoxPositioner>().enabled = true;
+		if (GameInfoController.control.unit.transform.position.x + GameInfoController.control.distanceOffsetter90000 >= GameInfoController.control.distanceRecord) {
+			GameInfoController.control.distanceRecord = GameInfoController.control.unit.transform.position.x + GameInfoController.control.distanceOffsetter90000;
+		}
 		if (GameInfoController.control.unit.transform.position.x + GameInfoController.control.distanceOffsetter90000 >= GameInfoController.control.distanceRecord_daily) {
+			GameInfoController.control.distanceRecord_daily = GameInfoController.control.unit.transform.position.x + GameInfoController.control.distanceOffsetter90000;
 			cc.GameLevelControllerScriptRef.distanceRecordBoxDaily.GetComponent<YourBestRecordBoxPositionerDaily>().enabled = true;
 		}
 		cc.GUIScriptRef.allowedToUseGoodies = false;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// The character shop, opened over the game from the game-over window. Closing puts back what
@@ -31,7 +32,13 @@ public class characterShop : MonoBehaviour {
 		charScrollerScriptRef.DontConst (true);
 		// Undoes GUIScript.Mute_Intro_Sounds.
 		AudioController.control.unpaused.TransitionTo (0.1f);
-		cc.gameOverScriptRef.Closed_Shop ();
+		// Puts the game-over window back in place and turns back on what was on before the shop opened;
+		// the main camera and GroundAndSky stay off, as the game over left them.
+		Transform window = cc.gameOverScriptRef.transform;
+		window.localPosition = new Vector2 (window.localPosition.x, 0);
+		cc.unit.GetComponent<UnitScript> ().enabled = true;
+		cc.settings_button_ref.GetComponent<Button> ().enabled = true;
+		cc.Save ();
 		Destroy (gameObject);
 	}
 }

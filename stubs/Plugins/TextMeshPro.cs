@@ -5,6 +5,6 @@ namespace TMPro
 {
     public class TextMeshProUGUI : MaskableGraphic
     {
-        public string text { get; set; }
+        public string text { get; set; } = "";
     }
 }

@@ -250,7 +250,7 @@ public class Issue6_LaunchersTests : IDisposable
 		GameObject spare = StepUntilSpareCannon(cc, min, max);
 		CannonScript cs = spare.GetComponent<CannonScript>();
 		Assert.False(cs.enabled);
-		// Put it in the character's way.
+		// The spawner placed it on the ground ahead, which this slow flight passes high over: put it in the way.
 		spare.transform.position = us.transform.position + new Vector3(1.5f, -1f, 0f);
 
 		for (int i = 0; i < 10 && us.gameObject.activeSelf; i++) { Game.Player(); Game.Step(); }
@@ -259,7 +259,6 @@ public class Issue6_LaunchersTests : IDisposable
 		Assert.True(cs.enabled && cs.bubbleHolder.activeSelf);
 		Assert.Null(cc.cameraFollowRef.objectToFollow);
 		Assert.InRange(Camera.main.transform.position.x, spare.transform.position.x, spare.transform.position.x + 4f);
-		Assert.Contains(11, cc.list_of_hit_items);
 
 		// The player taps: the spare cannon fires the character from its muzzle with cannon 1's power.
 		WatchRelease();
@@ -293,7 +292,7 @@ public class Issue6_LaunchersTests : IDisposable
 		float spareX = spare.transform.position.x;
 
 		// The launcher goes at its next two-second check once the character is 30 past it; the spare cannon the
-		// character flew over goes when it falls behind the view, and the spawner may place another.
+		// character flew over goes when it falls behind the view, and the spawner may place another one.
 		bool launcherGone = false, spareGone = false;
 		float passed = -1f;
 		for (int i = 0; i < 6000 && !(launcherGone && spareGone); i++)

@@ -21,6 +21,7 @@ public static class Prefabs
 			Resources.Register("enemies/enemy_" + n + "/enemy_" + n, Enemy(n));
 		Menus.RegisterAll();
 		Scenery.RegisterAll();
+		AnimationEvents.Register();
 	}
 
 	// ---- the character (all characters share this prefab; Set_Unit swaps the art) ----
@@ -278,7 +279,9 @@ public static class Prefabs
 				{
 					Enemy_10Script s = e.GetComponent<Enemy_10Script>();
 					s.col_body = (BoxCollider2D)col;
-					s.col_body.size = new Vector2(2f, 3f);
+					// The block stops above its corners: a character under them meets only the teeth (and is trapped).
+					s.col_body.size = new Vector2(2f, 2f);
+					s.col_body.offset = new Vector2(0f, 0.3f);
 					GameObject teeth = Make.Obj("teeth", e);
 					s.col_teeth = Make.Child<BoxCollider2D>(teeth, "col teeth");
 					s.col_teeth.isTrigger = true;

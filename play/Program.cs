@@ -127,14 +127,12 @@ public static class Program
 			+ string.Join(", ", new[] { ac.black_knight_cannon_shoot_sound, ac.nanayukenSound, ac.picked_up_bullets_sound }.Select(c => c.name.Substring(Application.dataPath.Length))));
 	}
 
-	// --goodies A,B,C,D: the goodies the player bought and put in the four HUD slots (shop ids; -1 leaves a slot
-	// empty; the nuke, 5, is one owned nuke). The next run starts with them.
+	// --goodies A,B,C,D: the goodies the player selected for the four HUD slots (shop ids; -1 leaves a slot
+	// empty; the nuke, 5, needs nukes owned in the save). The next run starts with them.
 	static void PutGoodiesInSlots(GameInfoController cc, string list)
 	{
 		int[] ids = Array.ConvertAll(list.Split(','), t => int.Parse(t, CultureInfo.InvariantCulture));
 		cc.goodie1BTNSelected = ids[0]; cc.goodie2BTNSelected = ids[1]; cc.goodie3BTNSelected = ids[2]; cc.goodie4BTNSelected = ids[3];
-		foreach (int id in ids) if (id >= 0) cc.boughtGoodies[id] = true;
-		if (ids[2] == 5) cc.number_of_nukes_owned = Math.Max(cc.number_of_nukes_owned, 1);
 		cc.Save();
 	}
 

@@ -389,7 +389,7 @@ public class Issue7_FlightTests
 		Met("enemy_10");
 
 		Assert.True(us.rb.isKinematic);
-		Assert.Same(s.col_body.transform, us.transform.parent);
+		Assert.Same(s.col_teeth.transform, us.transform.parent);
 		Assert.False(s.col_teeth.enabled);
 		Assert.False(cc.gameOver);
 		// The saw's clip closes the jaws and calls checkIfEaten (animation events are the test's to fire here).

@@ -17,6 +17,8 @@ namespace UnityEngine
         // Parameters by name (lists, so that a copied Animator gets its own).
         List<string> names = new List<string>();
         List<object> values = new List<object>();
+        // Called by Play after the state is set, so the host can run the clip's events (no clips exist here).
+        public static System.Action<Animator, string> StatePlayed;
 
         public void Play(string stateName) { Play(stateName, -1, 0f); }
         public void Play(string stateName, int layer) { Play(stateName, layer, 0f); }
@@ -25,6 +27,7 @@ namespace UnityEngine
         {
             CurrentState = stateName;
             CurrentNormalizedTime = normalizedTime;
+            if (StatePlayed != null) StatePlayed(this, stateName);
         }
 
         void Set(string name, object value)

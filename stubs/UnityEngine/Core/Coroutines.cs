@@ -32,7 +32,6 @@ namespace UnityEngine
 
         internal MonoBehaviour m_Owner;
         internal string m_MethodName;
-        internal IEnumerator m_Routine;
         internal Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
         internal Wait m_Wait;
         internal double m_Until;

@@ -364,7 +364,7 @@ namespace UnityEngine
                 {
                     if (kv.Value <= Time.s_Time + 1e-9)
                     {
-                        DestroyNow(kv.Key, false);
+                        DestroyNow(kv.Key);
                         any = true;
                     }
                     else s_Destroys.Add(kv);
@@ -372,7 +372,7 @@ namespace UnityEngine
             }
         }
 
-        internal static void DestroyNow(Object obj, bool immediate)
+        internal static void DestroyNow(Object obj)
         {
             if (obj.m_Destroyed) return;
             GameObject go = obj as GameObject;
@@ -433,7 +433,7 @@ namespace UnityEngine
             int level = s_PendingLevel;
             s_PendingLevel = -1;
             foreach (GameObject go in objects.ToArray())
-                if (!go.m_Destroyed && go.m_Transform.m_Parent == null && !go.m_DontDestroy) DestroyNow(go, false);
+                if (!go.m_Destroyed && go.m_Transform.m_Parent == null && !go.m_DontDestroy) DestroyNow(go);
             Sweep();
             Time.s_LevelLoad = Time.s_Time;
             if (SceneLoader != null) SceneLoader(level);
@@ -449,7 +449,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            Coroutine co = new Coroutine { m_Owner = owner, m_Routine = routine, m_MethodName = methodName };
+            Coroutine co = new Coroutine { m_Owner = owner, m_MethodName = methodName };
             co.m_Stack.Push(routine);
             s_Coroutines.Add(co);
             Advance(co);

@@ -17,7 +17,7 @@ namespace UnityEngine
     {
         static Touch[] s_Touches = new Touch[0];
         static Vector3 s_MousePosition;
-        static bool s_MouseHeld, s_MouseHeldLastFrame, s_MouseDown, s_MouseUp;
+        static bool s_MouseHeld, s_MouseHeldLastFrame, s_MouseDown;
 
         // Host side: the touches seen by the game until they are set again.
         public static void SetTouches(params Touch[] touches) { s_Touches = (Touch[])touches.Clone(); }
@@ -30,14 +30,11 @@ namespace UnityEngine
         public static Touch GetTouch(int index) { return s_Touches[index]; }
 
         public static Vector3 mousePosition { get { return s_MousePosition; } }
-        public static bool GetMouseButton(int button) { return button == 0 && s_MouseHeld; }
         public static bool GetMouseButtonDown(int button) { return button == 0 && s_MouseDown; }
-        public static bool GetMouseButtonUp(int button) { return button == 0 && s_MouseUp; }
 
         internal static void NewFrame()
         {
             s_MouseDown = s_MouseHeld && !s_MouseHeldLastFrame;
-            s_MouseUp = !s_MouseHeld && s_MouseHeldLastFrame;
             s_MouseHeldLastFrame = s_MouseHeld;
         }
 
@@ -45,7 +42,7 @@ namespace UnityEngine
         {
             s_Touches = new Touch[0];
             s_MousePosition = Vector3.zero;
-            s_MouseHeld = s_MouseHeldLastFrame = s_MouseDown = s_MouseUp = false;
+            s_MouseHeld = s_MouseHeldLastFrame = s_MouseDown = false;
         }
     }
 }

@@ -23,7 +23,6 @@ namespace UnityEngine
         internal virtual string GetObjectName() { return m_Name; }
         internal virtual void SetObjectName(string value) { m_Name = value; }
 
-        public int GetInstanceID() { return m_Id; }
 
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
         public override bool Equals(object other) { return ReferenceEquals(this, other) || (other == null && m_Destroyed); }
@@ -46,11 +45,6 @@ namespace UnityEngine
             if (IsNull(obj)) return;
             EngineHost.QueueDestroy(obj, t);
         }
-        public static void DestroyImmediate(Object obj)
-        {
-            if (IsNull(obj)) return;
-            EngineHost.DestroyNow(obj, true);
-        }
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target as GameObject;
@@ -63,17 +57,6 @@ namespace UnityEngine
         public static T Instantiate<T>(T original) where T : Object { return (T)Cloner.Clone(original, null, null); }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Cloner.Clone(original, position, rotation); }
 
-        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-        public static Object FindObjectOfType(Type type)
-        {
-            foreach (GameObject go in EngineHost.objects)
-            {
-                if (go.m_Destroyed || !go.activeInHierarchy) continue;
-                foreach (Component c in go.m_Components)
-                    if (type.IsInstanceOfType(c) && !c.m_Destroyed) return c;
-            }
-            return null;
-        }
         public static T[] FindObjectsOfType<T>() where T : Object
         {
             List<T> found = new List<T>();

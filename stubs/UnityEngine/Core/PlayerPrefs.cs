@@ -58,7 +58,6 @@ namespace UnityEngine
             Values[key] = value;
             Save();
         }
-        public static void DeleteAll() { Values.Clear(); Save(); }
 
         public static void Save()
         {

@@ -16,7 +16,6 @@ namespace UnityEngine
             GameObject go = asset as GameObject;
             if (go != null && go.m_InScene) EngineHost.SetInScene(go, false);
         }
-        public static void ResetResources() { s_Registered.Clear(); s_Placeholders.Clear(); }
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }

@@ -43,11 +43,7 @@ namespace UnityEngine
         }
 
         public void SetBool(string name, bool value) { Set(name, value); }
-        public bool GetBool(string name) { object v = Get(name); return v is bool && (bool)v; }
-        public void SetTrigger(string name) { Set(name, true); }
         public void SetFloat(string name, float value) { Set(name, value); }
         public float GetFloat(string name) { object v = Get(name); return v is float ? (float)v : 0f; }
-        public void SetInteger(string name, int value) { Set(name, value); }
-        public int GetInteger(string name) { object v = Get(name); return v is int ? (int)v : 0; }
     }
 }

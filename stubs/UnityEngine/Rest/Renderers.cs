@@ -71,8 +71,6 @@ namespace UnityEngine
         public List<Vector3> positions = new List<Vector3> { new Vector3(0f, 0f, 0f), new Vector3(0f, 0f, 0f) };
         public Color startColor = Color.white;
         public Color endColor = Color.white;
-        public float startWidth = 1f;
-        public float endWidth = 1f;
 
         public int positionCount
         {
@@ -84,7 +82,6 @@ namespace UnityEngine
             }
         }
 
-        public void SetVertexCount(int count) { positionCount = count; }
 
         public void SetPosition(int index, Vector3 position)
         {
@@ -96,7 +93,6 @@ namespace UnityEngine
 
         public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
 
-        public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
     }
 
     public class ParticleSystem : Component

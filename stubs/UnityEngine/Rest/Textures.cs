@@ -157,9 +157,7 @@ namespace UnityEngine
         public void SetFloat(string name, float value) { floats[name] = value; }
         public float GetFloat(string name) { float f; return floats.TryGetValue(name, out f) ? f : 0f; }
         public void SetTextureOffset(string name, Vector2 value) { offsets[name] = value; }
-        public Vector2 GetTextureOffset(string name) { Vector2 v; return offsets.TryGetValue(name, out v) ? v : Vector2.zero; }
         public void SetTextureScale(string name, Vector2 value) { scales[name] = value; }
-        public Vector2 GetTextureScale(string name) { Vector2 v; return scales.TryGetValue(name, out v) ? v : new Vector2(1f, 1f); }
     }
 
     public class Font : Object

@@ -334,11 +334,12 @@ public class UnitScript: MonoBehaviour {
 
 		isAutomaticGunAllowedToLoop = false;
 		cc.GameLevelControllerScriptRef.distanceRecordBox.GetComponent<YourBestRecordBoxPositioner>().enabled = true;
-		if (GameInfoController.control.unit.transform.position.x + GameInfoController.control.distanceOffsetter90000 >= GameInfoController.control.distanceRecord) {
-			GameInfoController.control.distanceRecord = GameInfoController.control.unit.transform.position.x + GameInfoController.control.distanceOffsetter90000;
+		float distance = GameInfoController.control.unit.transform.position.x + GameInfoController.control.distanceOffsetter90000;
+		if (distance >= GameInfoController.control.distanceRecord) {
+			GameInfoController.control.distanceRecord = distance;
 		}
-		if (GameInfoController.control.unit.transform.position.x + GameInfoController.control.distanceOffsetter90000 >= GameInfoController.control.distanceRecord_daily) {
-			GameInfoController.control.distanceRecord_daily = GameInfoController.control.unit.transform.position.x + GameInfoController.control.distanceOffsetter90000;
+		if (distance >= GameInfoController.control.distanceRecord_daily) {
+			GameInfoController.control.distanceRecord_daily = distance;
 			cc.GameLevelControllerScriptRef.distanceRecordBoxDaily.GetComponent<YourBestRecordBoxPositionerDaily>().enabled = true;
 		}
 		cc.GUIScriptRef.allowedToUseGoodies = false;

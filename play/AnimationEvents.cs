@@ -1,6 +1,6 @@
 // The animation events of the clips the scripts Play: no clips exist here, so when a state is played the start calls
-// the clip's event methods on the animator's object at their times, in scaled time, as the clip would. Clip lengths and
-// event times are scene data; the ones below are plausible picks.
+// the clip's event methods on the animator's object at their times, in scaled time, as the clip would, and swings the
+// power bars that the launchers read. Clip lengths and event times are scene data; the ones below are plausible picks.
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -17,6 +17,8 @@ public static class AnimationEvents
 	}
 
 	static readonly Dictionary<string, Clip> Clips = new Dictionary<string, Clip>();
+	// The power bars' clips: the length of one swing of the bar's mask from 0 to 100 high and back.
+	static readonly Dictionary<string, float> Swings = new Dictionary<string, float>();
 	// Each Play restarts the clip: a clip still running from an earlier Play stops.
 	static readonly Dictionary<Animator, int> Plays = new Dictionary<Animator, int>(ReferenceEqualityComparer.Instance);
 
@@ -38,6 +40,10 @@ public static class AnimationEvents
 		foreach (string state in new[] { "cannon2ShootAnimation", "cannon4ShootAnimation", "cannon6ShootAnimation",
 			"cannon8ShootAnimation", "cannon9ShootAnimation", "cannon10ShootAnimation" })
 			Add(state, 0.5f, false, new[] { 1f }, new[] { "DisableAnimatorFromFinishedShootingAnimation" });
+		Swings.Clear();
+		foreach (string state in new[] { "cannon1BarAnimation", "cannon2BarAnimation", "cannon4BarAnimation" }) Swings[state] = 1.2f;
+		foreach (string state in new[] { "cannon6BarAnimation", "cannon7BarAnimation", "whalecannonAnimation" }) Swings[state] = 1f;
+		foreach (string state in new[] { "cannon8BarAnimation", "cannon9BarAnimation", "cannon10BarAnimation" }) Swings[state] = 0.8f;
 		Animator.StatePlayed = Played;
 	}
 
@@ -46,6 +52,15 @@ public static class AnimationEvents
 		int n;
 		Plays.TryGetValue(a, out n);
 		Plays[a] = ++n;
+		float swing;
+		if (Swings.TryGetValue(state, out swing))
+		{
+			// The bar has no script of its own: its clip runs with the launcher's.
+			MonoBehaviour owner = null;
+			for (Transform t = a.transform; t != null && owner == null; t = t.parent) owner = t.GetComponent<MonoBehaviour>();
+			if (owner != null) owner.StartCoroutine(Swing(a, n, swing));
+			return;
+		}
 		Clip clip;
 		if (!Clips.TryGetValue(state, out clip)) return;
 		// The clip runs with its object: a coroutine on a script beside the animator stops when the object goes inactive.
@@ -69,6 +84,24 @@ public static class AnimationEvents
 				if (crossed) a.gameObject.SendMessage(clip.Method[i], null, SendMessageOptions.DontRequireReceiver);
 			}
 			if (!clip.Loop && t >= 1f) yield break;
+		}
+	}
+
+	// The bar's first child is the mask whose height the launcher reads. A switched-off or hidden animator leaves the
+	// bar where it stopped and plays the clip from its start when it runs again.
+	static IEnumerator Swing(Animator a, int play, float length)
+	{
+		RectTransform mask = (RectTransform)a.transform.GetChild(0);
+		float t = 0f;
+		while (a != null && Plays[a] == play)
+		{
+			if (!a.enabled || !a.gameObject.activeInHierarchy) t = 0f;
+			else
+			{
+				mask.sizeDelta = new Vector2(mask.sizeDelta.x, 100f * (1f - Mathf.Abs(1f - 2f * (t / length % 1f))));
+				t += Time.deltaTime * a.speed;
+			}
+			yield return null;
 		}
 	}
 }

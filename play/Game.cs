@@ -95,14 +95,15 @@ public static class Game
 		return l.transform.position + new Vector3(4f, 4.5f, 0f);
 	}
 
-	// Touch down on the aim point, hold a third of a second, release: the launcher fires as its script decides.
-	public static void Launch()
+	// Touch down on the aim point, hold a third of a second (or until letGo says, as a player watching the power bar
+	// would), release: the launcher fires as its script decides.
+	public static void Launch(Func<bool> letGo = null)
 	{
 		if (!Ready) WaitUntilReady(20f);
 		Vector2 p = ScreenOf(AimPoint());
 		Touch(TouchPhase.Began, p);
 		Step();
-		for (int i = 0; i < 20; i++) { Touch(TouchPhase.Moved, p); Step(); }
+		for (int i = 0; letGo == null ? i < 20 : !letGo() && i < 600; i++) { Touch(TouchPhase.Moved, p); Step(); }
 		Touch(TouchPhase.Ended, p);
 		Step();
 		Input.ClearTouches();

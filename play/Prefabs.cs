@@ -89,7 +89,7 @@ public static class Prefabs
 		}, script, typeof(Animator), typeof(SpriteRenderer));
 	}
 
-	// The bar a designer sized at 80 of its 100 units: its animation would swing it, which nothing plays here.
+	// The power bar: its clip swings the mask's height between 0 and 100 (play/AnimationEvents.cs).
 	static GameObject PowerBar(GameObject parent)
 	{
 		GameObject bar = Make.Obj("power bar", parent, typeof(SpriteRenderer), typeof(Animator));
@@ -318,8 +318,14 @@ public static class Prefabs
 					break;
 				}
 				case 24:
+				{
 					Make.Obj("spit out", e, typeof(whale_spit_out_script));
+					Enemy_24Script s = e.GetComponent<Enemy_24Script>();
+					GameObject bar = PowerBar(e);
+					s.barAnimator = bar.GetComponent<Animator>();
+					s.powerBarMaskStrengthRef = (RectTransform)bar.transform.GetChild(0);
 					break;
+				}
 				case 25:
 					e.GetComponent<Enemy_25Script>().small_rock_fab = SmallRock();
 					break;

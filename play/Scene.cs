@@ -97,6 +97,7 @@ public static class Scene
 		guiGo.GetComponent<HiResScreenShots>().diffusion = Make.Obj("diffusion", guiGo, typeof(Diffusion)).GetComponent<Diffusion>();
 		glc.GUIScriptRef = gui;
 		glc.guiRef = gui;
+		gic.GUIScriptRef = gui;
 
 		GameObject settingsBtn = Make.Obj("settings button", guiGo, typeof(Image), typeof(Button));
 		((RectTransform)settingsBtn.transform).anchorMin = new Vector2(0.9f, 0.85f);

@@ -892,7 +892,7 @@ public class GameOverWindowScript : MonoBehaviour
 			rewardBox.transform.position = new Vector3(spawnRewardBoxPoint.transform.position.x, spawnRewardBoxPoint.transform.position.y - yPosForRewardBox, spawnRewardBoxPoint.transform.position.z);
 			rewardBox.transform.SetParent(spawnRewardBoxPoint.transform);
 			yPosForRewardBox+=0.4f;
-			rewardBox.GetComponent<TwoTextChilds>().child2.text = "+$" + precentage_of_cash_earned.ToString("n0") + " " + GameInfoController.TranslateWord (GameInfoController.Word.for_cash_boost) +" (+" + (int)(cc.bought_cashbooster_which_one_percentage*100) +"%)";
+			rewardBox.GetComponent<TwoTextChilds>().child2.text = "+$" + ((int)precentage_of_cash_earned).ToString("n0") + " " + GameInfoController.TranslateWord (GameInfoController.Word.for_cash_boost) +" (+" + (int)(cc.bought_cashbooster_which_one_percentage*100) +"%)";
 			rewardBox.transform.GetChild (0).GetComponent<Text> ().color = Color.white;
 			cc.total_cash_booster_profit += (int)precentage_of_cash_earned;
 			

@@ -258,8 +258,7 @@ public class Issue12_SettingsSoundSceneryTests
 		Assert.Equal(Vector3.zero, ShakeScript.control.transform.localPosition);
 
 		CannonScript cannon = cc.cannonRef.GetComponent<CannonScript>();
-		cannon.powerBarMaskStrengthRef.sizeDelta = new Vector2(cannon.powerBarMaskStrengthRef.sizeDelta.x, 100f);
-		Game.Launch();
+		Game.Launch(() => cannon.powerBarMaskStrengthRef.rect.height > 98f);
 		Steps(20);
 		Vector3 camLocal = cc.cameramain.transform.localPosition;
 		Steps(40);

@@ -77,5 +77,6 @@ public class Issue4_TuningTests
 		Assert.Equal(pos, us.transform.position);
 		Assert.True(us.rb.isKinematic);
 		Assert.Equal(Vector2.zero, us.rb.velocity);
+		Assert.Empty(EngineHost.Exceptions);
 	}
 }

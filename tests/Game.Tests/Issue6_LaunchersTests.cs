@@ -40,18 +40,30 @@ public class Issue6_LaunchersTests : IDisposable
 		};
 	}
 
+	// The power bar's height as a cannon or the ballista last read it while aiming: they read it each frame before the
+	// bar's clip moves it on, so they fire with the height of the frame before the release.
+	static float s_Read;
+
 	// Finger down on a world point, held for some frames, released. Returns the point under the finger at release.
 	static Vector2 Fire(Vector3 world, int frames)
 	{
 		Vector2 p = Camera.main.WorldToScreenPoint(world);
 		Game.Touch(TouchPhase.Began, p);
 		Game.Step();
-		for (int i = 0; i < frames; i++) { Game.Touch(TouchPhase.Moved, p); Game.Step(); }
+		for (int i = 0; i < frames; i++) { s_Read = Mask(Game.cc.cannonRef).rect.height; Game.Touch(TouchPhase.Moved, p); Game.Step(); }
 		Vector2 under = Camera.main.ScreenToWorldPoint(p);
 		Game.Touch(TouchPhase.Ended, p);
 		Game.Step();
 		Input.ClearTouches();
 		return under;
+	}
+
+	// The start's player's launch (a third of a second's hold), keeping s_Read.
+	static void Launch()
+	{
+		int frames = 0;
+		float seen = 0f;
+		Game.Launch(() => { s_Read = seen; seen = Mask(Game.cc.cannonRef).rect.height; return frames++ == 20; });
 	}
 
 	static float AngleOf(Vector2 v) { return Mathf.Atan2(v.y, v.x) * Mathf.Rad2Deg; }
@@ -112,7 +124,7 @@ public class Issue6_LaunchersTests : IDisposable
 		Assert.False(us.gameObject.activeSelf);
 
 		WatchRelease();
-		Game.Launch();
+		Launch();
 
 		// The barrel turned up towards the touch (ahead and up of the cannon).
 		Vector2 barrel = (end.position - pivot.position).normalized;
@@ -120,8 +132,7 @@ public class Issue6_LaunchersTests : IDisposable
 		// The character left the muzzle with the impulse (bar strength x power + 20) along the barrel.
 		Assert.True(s_Fired);
 		AssertClose(end.position, s_Pos, 0.001f);
-		float strength = Mask(launcher).rect.height * 0.05f;
-		AssertClose(barrel * ((strength * CannonPower(cc, selected) + 20f) / us.rb.mass), s_Vel, 0.01f);
+		AssertClose(barrel * ((s_Read * 0.05f * CannonPower(cc, selected) + 20f) / us.rb.mass), s_Vel, 0.01f);
 		// The camera follows it; On_Cannon_Shoot gave it its launch spin.
 		Assert.Same(cc.unit, cc.cameraFollowRef.objectToFollow);
 		Assert.True(us.rb.angularVelocity < 0f);
@@ -156,7 +167,7 @@ public class Issue6_LaunchersTests : IDisposable
 		Assert.False(us.allowedToControl);
 
 		WatchRelease();
-		Game.Launch();
+		Launch();
 		Rigidbody2D arrow = null;
 		if (selected == 2)
 		{
@@ -191,7 +202,7 @@ public class Issue6_LaunchersTests : IDisposable
 			Parts(launcher, out pivot, out end);
 			Vector2 barrel = (end.position - pivot.position).normalized;
 			Assert.True(s_Fired);
-			AssertClose(barrel * ((Mask(launcher).rect.height * 0.05f * cc.cannon_7_shoot_power + 20f) / us.rb.mass), s_Vel, 0.01f);
+			AssertClose(barrel * ((s_Read * 0.05f * cc.cannon_7_shoot_power + 20f) / us.rb.mass), s_Vel, 0.01f);
 			foreach (Joint2D j in ballista.holder3.GetComponents<Joint2D>()) Assert.False(j.enabled);
 			arrow = ballista.arrowRB;
 			Assert.False(arrow.isKinematic);
@@ -315,53 +326,59 @@ public class Issue6_LaunchersTests : IDisposable
 
 	// ---- the rules the launches rest on ----
 
-	// The bar's mask height sets the strength: height x 0.05, times the cannon's power, plus the lowest offset 20, is the
-	// impulse; the bow takes a fifth of that strength on its pull.
+	// The bar swings while the player aims, and its height at the release sets the strength: height x 0.05, times the
+	// cannon's power, plus the lowest offset 20, is the impulse; the bow reads the height at the release and takes a
+	// fifth of that strength on its pull. A longer hold on the rising bar fires harder.
 	[Theory]
-	[InlineData(3, 50f)] [InlineData(3, 0f)] [InlineData(2, 40f)]
-	public void The_power_bar_sets_the_launch_strength(int selected, float height)
+	[InlineData(3)] [InlineData(2)]
+	public void The_power_bar_swings_and_the_moment_of_release_sets_the_launch_strength(int selected)
 	{
-		GameInfoController cc = StartWith(selected);
-		UnitScript us = cc.unitScriptRef;
-		if (selected == 3)
+		float[] speeds = new float[2];
+		for (int run = 0; run < 2; run++)
 		{
-			Transform pivot, end;
-			Parts(cc.cannonRef, out pivot, out end);
-			Mask(cc.cannonRef).sizeDelta = new Vector2(20f, height);
+			GameInfoController cc = StartWith(selected);
+			UnitScript us = cc.unitScriptRef;
+			int frames = run == 0 ? 20 : 40;
 			WatchRelease();
-			Fire(pivot.position + new Vector3(4f, 4f, 0f), 5);
-			Assert.True(s_Fired);
-			Assert.InRange(s_Vel.magnitude, 0.999f * (height * 0.05f * cc.cannon_4_shoot_power + 20f) / us.rb.mass,
-				1.001f * (height * 0.05f * cc.cannon_4_shoot_power + 20f) / us.rb.mass);
+			if (selected == 3)
+			{
+				Transform pivot, end;
+				Parts(cc.cannonRef, out pivot, out end);
+				Fire(pivot.position + new Vector3(4f, 4f, 0f), frames);
+				Assert.True(s_Fired);
+				float expected = (s_Read * 0.05f * cc.cannon_4_shoot_power + 20f) / us.rb.mass;
+				Assert.InRange(s_Vel.magnitude, 0.999f * expected, 1.001f * expected);
+				speeds[run] = s_Vel.magnitude;
+			}
+			else
+			{
+				cannon_3Script bow = cc.cannonRef.GetComponent<cannon_3Script>();
+				Vector2 pull = Fire(new Vector2(-2f, 1f), frames);
+				Assert.True(s_Fired);
+				Game.Step();
+				// The pull's force acts for one physics step on the arrow, which carries the character.
+				Vector2 dir = s_Pos - pull;
+				float force = dir.x * dir.magnitude * cc.bow_power * (Mask(cc.cannonRef).rect.height * 0.05f * 0.2f);
+				float vx = force * Time.fixedDeltaTime / (us.rb.mass + bow.arrow.mass);
+				Assert.InRange(us.rb.velocity.x, 0.98f * vx, 1.02f * vx);
+				speeds[run] = us.rb.velocity.x;
+			}
 		}
-		else
-		{
-			cannon_3Script bow = cc.cannonRef.GetComponent<cannon_3Script>();
-			Mask(cc.cannonRef).sizeDelta = new Vector2(20f, height);
-			Vector2 pull = new Vector2(-2f, 1f);
-			WatchRelease();
-			Fire(pull, 5);
-			Assert.True(s_Fired);
-			Game.Step();
-			// The pull's force acts for one physics step on the arrow, which carries the character.
-			Vector2 dir = s_Pos - pull;
-			float force = dir.x * dir.magnitude * cc.bow_power * (height * 0.05f * 0.2f);
-			float vx = force * Time.fixedDeltaTime / (us.rb.mass + bow.arrow.mass);
-			Assert.InRange(us.rb.velocity.x, 0.98f * vx, 1.02f * vx);
-		}
+		Assert.True(speeds[1] > speeds[0] * 1.2f, speeds[0] + " then " + speeds[1]);
 	}
 
-	// A shot with the bar above 98 sets the character on fire (Shot_Cannon_At_100_Percent_So_Give_Reward); not at 98,
-	// not with the starter cannon (cannonSelected 5), not with the slingshot.
+	// A shot released with the bar at its top (over 98) sets the character on fire (Shot_Cannon_At_100_Percent_So_Give_Reward);
+	// not below it, not with the starter cannon (cannonSelected 5), not with the slingshot.
 	[Theory]
-	[InlineData(0, 99f, true)] [InlineData(0, 98f, false)] [InlineData(5, 100f, false)] [InlineData(9, 100f, true)]
-	[InlineData(2, 100f, true)] [InlineData(6, 100f, true)] [InlineData(4, 100f, false)]
-	public void A_shot_with_the_bar_over_98_is_rewarded(int selected, float height, bool rewarded)
+	[InlineData(0, 98f, true)] [InlineData(0, 90f, false)] [InlineData(5, 98f, false)] [InlineData(9, 98f, true)]
+	[InlineData(2, 98f, true)] [InlineData(6, 98f, true)] [InlineData(4, 98f, false)]
+	public void A_shot_released_at_the_top_of_the_bar_is_rewarded(int selected, float over, bool rewarded)
 	{
 		GameInfoController cc = StartWith(selected);
-		Mask(cc.cannonRef).sizeDelta = new Vector2(20f, height);
+		RectTransform mask = Mask(cc.cannonRef);
 		int fires = cc.number_of_times_got_on_fire;
-		Game.Launch();
+		Game.Launch(() => mask.rect.height > over);
+		Assert.InRange(mask.rect.height, over, over + 5f);
 		Assert.Equal(rewarded, cc.unitScriptRef.isOnFire);
 		Assert.Equal(rewarded, cc.unitScriptRef.fire.gameObject.activeSelf);
 		Assert.Equal(fires + (rewarded && cc.Logged_In ? 1 : 0), cc.number_of_times_got_on_fire);
@@ -392,7 +409,7 @@ public class Issue6_LaunchersTests : IDisposable
 	{
 		GameInfoController cc = StartWith(2);
 		cannon_3Script bow = cc.cannonRef.GetComponent<cannon_3Script>();
-		Fire(new Vector3(-10f, -4f, 0f), 5);
+		Fire(new Vector3(-10f, -4f, 0f), 30);
 		Assert.Equal(new Vector2(-6f, 0f), (Vector2)bow.stringsConnectorPos.transform.position);
 		Game.Step();
 		Vector2 dir = new Vector2(7f, 3.6f) - new Vector2(-6f, 0f);

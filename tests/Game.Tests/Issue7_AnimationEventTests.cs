@@ -14,7 +14,9 @@ public class Issue7_AnimationEventTests
 	{
 		cc = Game.Start(Directory.CreateTempSubdirectory().FullName, 1, SystemLanguage.English);
 		cc.first_shoot_explained = true;
-		Game.Launch();
+		// Released at the top of the power bar: a long flight.
+		RectTransform bar = cc.cannonRef.GetComponent<CannonScript>().powerBarMaskStrengthRef;
+		Game.Launch(() => bar.rect.height > 98f);
 		us = cc.unitScriptRef;
 		Game.Step();
 	}

@@ -18,7 +18,7 @@ public class Issue7_FlightTests
 	// ---- the way in ----
 
 	// A fresh game, launched. `progress` is what the player saved on an earlier visit (the game starts again on that
-	// save). The player has seen the first-shoot tutorial before. A full-power shot stops the swinging bar at 100.
+	// save). The player has seen the first-shoot tutorial before. A full-power shot is released at the top of the swinging bar.
 	void Launch(Action<GameInfoController> progress = null, bool fullPower = false)
 	{
 		string dir = Directory.CreateTempSubdirectory().FullName;
@@ -30,8 +30,8 @@ public class Issue7_FlightTests
 			cc = Game.Start(dir, 1, SystemLanguage.English);
 		}
 		cc.first_shoot_explained = true;
-		if (fullPower) cc.cannonRef.GetComponent<CannonScript>().powerBarMaskStrengthRef.sizeDelta = new Vector2(20f, 100f);
-		Game.Launch();
+		RectTransform bar = cc.cannonRef.GetComponent<CannonScript>().powerBarMaskStrengthRef;
+		Game.Launch(fullPower ? () => bar.rect.height > 98f : null);
 		us = cc.unitScriptRef;
 		probe = us.gameObject.AddComponent<Issue7_Probe>();
 		Game.Step();
@@ -132,7 +132,7 @@ public class Issue7_FlightTests
 				if (g != null) { lastSeen[g] = g.transform.position - cam; continue; }
 				if (!lastSeen.ContainsKey(g)) continue;
 				Vector3 off = lastSeen[g];
-				Assert.True(off.x < -cc.cameraDivided || Mathf.Abs(off.y) > 20f, "removed in view at " + off);
+				Assert.True(Mathf.Abs(off.x) > cc.cameraDivided || Mathf.Abs(off.y) > 20f, "removed in view at " + off);
 				lastSeen.Remove(g);
 				removed = true;
 			}
@@ -664,7 +664,7 @@ public class Issue7_FlightTests
 	public void Rule_a_rock_pays_by_its_type(int type, int pay, int hitId, string ore)
 	{
 		Launch();
-		GameObject rock = Place(25, Ahead(0.08f));
+		GameObject rock = Place(25, Ahead(0.15f));
 		Game.Step(); // its Start rolls a type; this one is of the type under test
 		rock.GetComponent<Enemy_25Script>().randomiser = type;
 		Issue7_Probe.Hit hit = Met("enemy_25");

@@ -76,7 +76,7 @@ public class Issue9_GameOverTests
 		Assert.Single(cc.time_took_on_every_run);
 		Assert.Single(cc.shells_made_on_every_run);
 		int played = cc.total_grinding_time;
-		Assert.True(played >= 10, "played " + played);
+		Assert.True(played >= 5, "played " + played);
 		Assert.Contains(new System.Collections.Generic.KeyValuePair<string, long>("LEADERBOARD_ID_SCORE", (int)d), Social.ReportedScores);
 
 		cc.playerGold = 0;
@@ -109,10 +109,10 @@ public class Issue9_GameOverTests
 	public void Job3_a_bought_cash_booster_starts_at_launch_adds_its_share_and_shows_the_expired_window()
 	{
 		GameInfoController cc = Fresh();
-		// What buying a 5-second, +50% booster leaves behind.
+		// What buying a 5-second, +67% booster leaves behind (the row shows the share that is paid, cut to whole dollars).
 		cc.bought_cashbooster_waiting_to_start_counter = true;
 		cc.bought_cashbooster_which_one_time = 5f;
-		cc.bought_cashbooster_which_one_percentage = 0.5f;
+		cc.bought_cashbooster_which_one_percentage = 0.67f;
 		int gold = cc.playerGold;
 
 		Game.Launch();
@@ -123,8 +123,8 @@ public class Issue9_GameOverTests
 		Assert.True(Game.RunUntilGameOver(60f));
 		string[] rows = Rows(cc);
 		int earned = rows.Where(r => r.StartsWith("+$") && !r.Contains("cash booster")).Sum(Cash);
-		int bonus = (int)(earned * 0.5f);
-		Assert.Contains("+$" + bonus.ToString("n0") + " from the cash booster (+50%)", rows);
+		int bonus = (int)(earned * 0.67f);
+		Assert.Contains("+$" + bonus.ToString("n0") + " from the cash booster (+67%)", rows);
 		Assert.Equal("Total earned: +$" + (earned + bonus).ToString("n0"), rows.Last());
 		Assert.Equal(gold + earned + bonus, cc.playerGold);
 

@@ -18,10 +18,6 @@ public static class Scene
 		GameInfoController gic = gicRoot.GetComponent<GameInfoController>();
 		gic.always_show_various_windows_for_translation_testing = false;
 		gic.bulletsInaGun = new int[15];
-		// The bullet icons of the starting gun (3 bullets); they live under the object that survives reloads.
-		GameObject bullets = Make.Obj("bullets", gicRoot, typeof(RectTransform));
-		gic.bulletSpritesListRef = new List<GameObject>();
-		for (int i = 0; i < 3; i++) gic.bulletSpritesListRef.Add(Make.Obj("bullet_" + i, bullets, typeof(Image)));
 		roots.Add(gicRoot);
 
 		roots.Add(Make.Root("Time_Controller", typeof(Time_Controller)));
@@ -94,6 +90,7 @@ public static class Scene
 		GUIScript gui = guiGo.GetComponent<GUIScript>();
 		gui.enabled = false;
 		gui.CameraFollowRef = holder.GetComponent<CameraFollow>();
+		gui.bulletFab = Make.Prefab("bullet", null, typeof(Image));
 		guiGo.GetComponent<HiResScreenShots>().diffusion = Make.Obj("diffusion", guiGo, typeof(Diffusion)).GetComponent<Diffusion>();
 		glc.GUIScriptRef = gui;
 		glc.guiRef = gui;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;
+using System.Collections.Generic;
 
 /// <summary>
 /// The in-game HUD: goodie buttons, gun and reload icons, flashes, the distance box and the
@@ -34,6 +35,7 @@ public class GUIScript : MonoBehaviour {
 	public Image gunImage;
 	public Image gunImageHolder;
 	public float gunReloadSpeed;
+	public GameObject bulletFab;
 
 	public Text debug_text;
 	public Text fpsTXT;
@@ -47,14 +49,23 @@ public class GUIScript : MonoBehaviour {
 
 	private GameInfoController cc;
 
-	void Start () {
+	IEnumerator Start () {
 		cc = GameInfoController.control;
 		Set_Goodie_Slots ();
 		Set_Gun ();
+		// The run's character comes a few frames later (GameLevelController's Late_Start): an automatic gun fires on
+		// while held, and a chest bomb chosen for slot 2 is armed, so that a stall uses it as a tap does.
+		while (cc.unitScriptRef == null) {
+			yield return null;
+		}
+		cc.unitScriptRef.isAutomaticGunSelected = System.Array.IndexOf (new int[] { 3, 8, 9, 10, 11 }, cc.selectedGun) >= 0;
+		if (goodie2Lifes > 0 && cc.goodie2BTNSelected >= 11 && cc.goodie2BTNSelected <= 13) {
+			cc.unitScriptRef.which_chest_bomb_selected = cc.goodie2BTNSelected - 10;
+		}
 	}
 
-	// The selected gun's tuning: the push of a shot up and forward, how much more a shot stops a fall, and its
-	// reload speed (tuned as a percentage; the automatic guns have none and never wait for the reload circle).
+	// The selected gun's tuning: the push of a shot up and forward, how much more a shot stops a fall, its reload
+	// speed (tuned as a percentage; the automatic guns have none and never wait for the reload circle) and its clip.
 	void Set_Gun () {
 		float[] up = { cc.gun_0_up_force, cc.gun_1_up_force, cc.gun_2_up_force, cc.gun_3_up_force, cc.gun_4_up_force, cc.gun_5_up_force, cc.gun_6_up_force,
 			cc.gun_7_up_force, cc.gun_8_up_force, cc.gun_9_up_force, cc.gun_10_up_force, cc.gun_11_up_force, cc.gun_12_up_force, cc.gun_13_up_force };
@@ -64,16 +75,27 @@ public class GUIScript : MonoBehaviour {
 			cc.gun_7_amp, cc.gun_8_amp, cc.gun_9_amp, cc.gun_10_amp, cc.gun_11_amp, cc.gun_12_amp, cc.gun_13_amp };
 		float[] reload = { cc.gun_0_reload_speed, cc.gun_1_reload_speed, cc.gun_2_reload_speed, 100f, cc.gun_4_reload_speed, cc.gun_5_reload_speed, cc.gun_6_reload_speed,
 			cc.gun_7_reload_speed, 100f, 100f, 100f, 100f, cc.gun_12_reload_speed, cc.gun_13_reload_speed };
+		// Gun 8 has no tuned number: its count, which its description says changes from run to run, is bulletsInaGun [8].
+		int[] bullets = { cc.gun_0bul_num, cc.gun_1bul_num, cc.gun_2bul_num, cc.gun_3bul_num, cc.gun_4bul_num, cc.gun_5bul_num, cc.gun_6bul_num,
+			cc.gun_7bul_num, cc.bulletsInaGun [8], cc.gun_9bul_num, cc.gun_10bul_num, cc.gun_11bul_num, cc.gun_12bul_num, cc.gun_13bul_num };
 		int g = cc.selectedGun;
 		cc.gunForce = up [g];
 		cc.gunForceX = fw [g];
 		cc.gun_amplification_value = amp [g];
 		gunReloadSpeed = reload [g] * 0.01f;
 		reloadCircle.gameObject.SetActive (false);
+		// The clip of this run's HUD, all loaded, on the gun's panel.
+		cc.bulletSpritesListRef = new List<GameObject> ();
+		for (int i = 0; i < bullets [g]; i++) {
+			GameObject bullet = (GameObject)Instantiate (bulletFab);
+			bullet.transform.SetParent (gunImageHolder.transform.parent, false);
+			cc.bulletSpritesListRef.Add (bullet);
+		}
 	}
 
 	// Each slot starts the run with the reuses of the goodie selected for it; an empty slot (-1) has none and is greyed.
 	void Set_Goodie_Slots () {
+		cc.how_many_times_has_used_nukes_in_current_launch = 0;
 		goodie1Lifes = Goodie_Reuses (cc.goodie1BTNSelected);
 		goodie2Lifes = Goodie_Reuses (cc.goodie2BTNSelected);
 		goodie3Lifes = Goodie_Reuses (cc.goodie3BTNSelected);
@@ -172,11 +194,10 @@ public class GUIScript : MonoBehaviour {
 			goodie1LifesTXT.text = goodie1Lifes.ToString ();
 			unit.UseRocket (jetpack);
 		} else if (slot == 2) {
-			// Use_Chest_Bomb reads the selection, blows it and greys the slot.
+			// Use_Chest_Bomb reads the selection, blows it, takes the slot's life and greys the slot.
 			if (goodie2Lifes < 1 || which < 11 || which > 13) {
 				return;
 			}
-			goodie2Lifes--;
 			unit.which_chest_bomb_selected = which - 10;
 			glc.Use_Chest_Bomb ();
 		} else if (slot == 3) {

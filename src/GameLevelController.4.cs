@@ -427,7 +427,7 @@ yield return new WaitForSeconds(0.2f);
 guiRef.goodieIcon4.enabled = true;
 guiRef.goodie4LifesTXT.enabled = true;
 }
-cc.unitScriptRef.gunForceBenifit = cc.gunForceX * 1f;
+cc.unitScriptRef.gunForceBenifit = 0f;
 guiRef.goodieIcon4.transform.parent.transform.GetComponent<Animator>().enabled = false;
 guiRef.goodieIcon4.transform.parent.localScale = Vector3.one * rememberscale;
 cc.critical_bullets_currently_active = false;

@@ -355,6 +355,7 @@ public partial class GameLevelController : MonoBehaviour
       // Resets the selection, so a second call without choosing a new bomb adds no force.
       cc.unitScriptRef.which_chest_bomb_selected = -1;
 
+      cc.GUIScriptRef.goodie2Lifes--;
       cc.GUIScriptRef.goodieIcon2.color = new Color(1f, 1f, 1f, 0.3f);
 
       cc.unitScriptRef.Play_Hit_Animation();

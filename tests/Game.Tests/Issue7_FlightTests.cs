@@ -733,19 +733,6 @@ public class Issue7_FlightTests
 		Assert.Empty(EngineHost.Exceptions);
 	}
 
-	// Stalled on the ground, a selected chest bomb blows the character on instead of ending the run.
-	[Fact]
-	public void Rule_a_stall_uses_the_selected_chest_bomb()
-	{
-		Launch();
-		us.which_chest_bomb_selected = 1;
-		Assert.True(Until(() => us.which_chest_bomb_selected == -1 || cc.gameOver, 15f));
-		Assert.False(cc.gameOver);
-		Assert.True(us.rb.velocity.magnitude > 10f);
-		Assert.Equal(new Color(1f, 1f, 1f, 0.3f), cc.GUIScriptRef.goodieIcon2.color);
-		Assert.Empty(EngineHost.Exceptions);
-	}
-
 	// When the camera passes skipLevelAt, the character, the enemies and the record boxes move back by it and the
 	// distance keeps counting through distanceOffsetter90000.
 	[Fact]

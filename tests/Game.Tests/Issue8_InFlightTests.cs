@@ -422,6 +422,7 @@ public class Issue8_InFlightTests
 	{
 		GameInfoController cc = Begin(c => c.selectedGun = 4);
 		Assert.Equal(cc.gun_4_up_force, cc.gunForce);
+		Assert.Equal(cc.gun_4bul_num, cc.bulletSpritesListRef.Count);
 		UnitScript us = Fly(0.6f);
 		Vector2 v = us.rb.velocity;
 		Assert.True(v.y < 0f);
@@ -449,6 +450,62 @@ public class Issue8_InFlightTests
 		Assert.Equal(1, us.niceShot);
 		Assert.Contains(AudioController.control.nice_shot_sound, us.unit_soundsource.Played);
 		AssertNear((cc.gun_12_up_force + 250f * (4f + cc.gun_12_amp)) / Mass, us.rb.velocity.y, "bazooka y");
+		Assert.Empty(EngineHost.Exceptions);
+	}
+
+	// Rules: every run starts with the selected gun's tuned clip, all loaded, also after a restart; an automatic gun
+	// (the Uzi) fires every automaticGunSpeed seconds while the character is held, and stops when it is let go.
+	[Fact]
+	public void Rules_EachRunStartsWithTheGunsFullClipAndAnAutomaticGunFiresWhileHeld()
+	{
+		GameInfoController cc = Begin(c => c.selectedGun = 3);
+		Assert.Equal(cc.gun_3bul_num, cc.bulletSpritesListRef.Count);
+		Assert.All(cc.bulletSpritesListRef, b => Assert.Equal(Color.white, b.GetComponent<Image>().color));
+		UnitScript us = Fly(0.5f);
+		us.clickedUnitButtonToShoot(true);
+		Steps(2.5f);
+		us.clickedUnitButtonToShoot(false);
+		Steps(1.5f);
+		Assert.Equal(3, cc.bulletSpritesListRef.Count(b => b.GetComponent<Image>().color == Grey));
+		Assert.Equal(4, us.remainingBulletCounter);
+
+		Game.Restart();
+		cc = Game.cc;
+		Assert.Equal(cc.gun_3bul_num, cc.bulletSpritesListRef.Count);
+		Assert.All(cc.bulletSpritesListRef, b => Assert.Equal(Color.white, b.GetComponent<Image>().color));
+		Assert.Equal(1, cc.unitScriptRef.remainingBulletCounter);
+		Assert.Empty(EngineHost.Exceptions);
+	}
+
+	// Rules of a run's slots: the chest bomb chosen for slot 2 is armed, so a stall on the ground blows it (once, with
+	// the slot's life) instead of ending the run; the nukes are counted per launch; when critical bullets end, a shot
+	// pushes forward as before them.
+	[Fact]
+	public void Rules_AStallUsesTheChosenChestBombNukesCountPerLaunchAndCriticalBulletsEnd()
+	{
+		GameInfoController cc = Begin(c => { c.goodie2BTNSelected = 11; c.goodie3BTNSelected = 5; c.number_of_nukes_owned = 2; c.goodie4BTNSelected = 3; });
+		GUIScript gui = cc.GUIScriptRef;
+		UnitScript us = Fly(0.5f);
+		Assert.Equal(1, us.which_chest_bomb_selected);
+		us.transform.position = new Vector3(us.transform.position.x, 0.5f, 0f);
+		us.rb.velocity = Vector2.zero;
+		Game.Step();
+		Assert.False(cc.gameOver);
+		Assert.True(us.rb.velocity.magnitude > 10f);
+		Assert.Equal(-1, us.which_chest_bomb_selected);
+		Assert.Equal(0, gui.goodie2Lifes);
+		Assert.Equal(Grey, gui.goodieIcon2.color);
+
+		gui.ClickedUseGoodie(3, 4);
+		Assert.True(us.gunForceBenifit > 0f);
+		Steps(cc.booster_4_active_time + 2.4f + 0.2f);
+		Assert.False(cc.critical_bullets_currently_active);
+		Assert.Equal(0f, us.gunForceBenifit);
+
+		gui.ClickedUseGoodie(5, 3);
+		Assert.Equal(1, cc.how_many_times_has_used_nukes_in_current_launch);
+		Game.Restart();
+		Assert.Equal(0, Game.cc.how_many_times_has_used_nukes_in_current_launch);
 		Assert.Empty(EngineHost.Exceptions);
 	}
 }

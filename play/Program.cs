@@ -104,7 +104,8 @@ public static class Program
 		Console.WriteLine("shells " + shellsBefore + " -> " + cc.playerShells + ", total play time " + cc.total_grinding_time + " s");
 		List<string> scores = new List<string>();
 		foreach (KeyValuePair<string, long> s in Social.ReportedScores) scores.Add(s.Key + " " + s.Value);
-		Console.WriteLine("signed in: " + cc.Logged_In + ", scores uploaded so far: " + (scores.Count == 0 ? "none" : string.Join(", ", scores)));
+		Console.WriteLine("signed in: " + cc.Logged_In + ", scores uploaded so far: " + (scores.Count == 0 ? "none" : string.Join(", ", scores))
+			+ "; achievements: " + (Social.ReportedProgress.Count == 0 ? "none" : string.Join(", ", Social.ReportedProgress.Keys)));
 		Console.WriteLine("saved to: " + Application.persistentDataPath + "/playerInfo.dat");
 	}
 

@@ -193,6 +193,7 @@ public class GUIScript : MonoBehaviour {
 			goodie1Lifes--;
 			goodie1LifesTXT.text = goodie1Lifes.ToString ();
 			unit.UseRocket (jetpack);
+			Social_Controller.control.First_Jetpack_Achiv ();
 		} else if (slot == 2) {
 			// Use_Chest_Bomb reads the selection, blows it, takes the slot's life and greys the slot.
 			if (goodie2Lifes < 1 || which < 11 || which > 13) {
@@ -207,6 +208,7 @@ public class GUIScript : MonoBehaviour {
 			goodie3Lifes--;
 			cc.number_of_nukes_owned--;
 			unit.Use_Nuke_Goodie ();
+			Social_Controller.control.Use_Nuke_Achiv ();
 			if (goodie3Lifes <= 0) {
 				goodieIcon3.color = new Color (1f, 1f, 1f, 0.3f);
 			}
@@ -221,6 +223,7 @@ public class GUIScript : MonoBehaviour {
 				unit.UseGoodieLightness ();
 			} else if (which == 4) {
 				unit.UseGoodieSetOnFire ();
+				Social_Controller.control.Use_Matches_Achiv ();
 			} else if (which == 6) {
 				glc.Start_Shield_Timer (true);
 			} else if (which == 3) {

@@ -304,12 +304,15 @@ public class Issue8_InFlightTests
 	}
 
 	// Rules: a slot is used only in flight, only while it has lives, one life per use; an empty slot starts
-	// greyed; a goodie still burning ignores the tap; the last life greys the slot.
+	// greyed; a goodie still burning ignores the tap; the last life greys the slot. Signed in, a jetpack, the
+	// nuke and the matches report their achievements; a refused tap reports nothing.
 	[Fact]
 	public void Rules_LivesAreUsedUpOnePerUseAndOnlyInFlight()
 	{
 		GameInfoController cc = Begin(c => { c.goodie1BTNSelected = 0; c.goodie3BTNSelected = 5; c.number_of_nukes_owned = 1; c.goodie4BTNSelected = 4; });
 		GUIScript gui = cc.GUIScriptRef;
+		Assert.True(cc.Logged_In);
+		Social.ReportedProgress.Clear();
 		Assert.Equal(Grey, gui.goodieIcon2.color); // nothing selected in slot 2
 		Assert.Equal(0, gui.goodie2Lifes);
 		Assert.Equal(cc.booster_2_reuses, gui.goodie4Lifes);
@@ -319,6 +322,7 @@ public class Issue8_InFlightTests
 		gui.ClickedUseGoodie(4, 4);
 		Assert.Equal(3, gui.goodie4Lifes);
 		Assert.False(cc.unitScriptRef.isOnFire);
+		Assert.Empty(Social.ReportedProgress);
 
 		UnitScript us = Fly(0.5f);
 		for (int i = 2; i >= 0; i--)
@@ -329,24 +333,30 @@ public class Issue8_InFlightTests
 		Assert.Equal(3, cc.number_of_times_got_on_fire);
 		Assert.Equal(Grey, gui.goodieIcon4.color);
 		Assert.False(gui.goodie4LifesTXT.gameObject.activeSelf);
+		Assert.True(Social.ReportedProgress.Remove("ACHIEVEMENT_ID_USE_MATCHES"));
 		Vector2 v = us.rb.velocity;
 		gui.ClickedUseGoodie(4, 4);
 		Assert.Equal(3, cc.number_of_times_got_on_fire);
 		Assert.Equal(v, us.rb.velocity);
+		Assert.DoesNotContain("ACHIEVEMENT_ID_USE_MATCHES", Social.ReportedProgress.Keys);
 
 		// Two jetpacks in the slot: a tap while one burns is ignored.
 		gui.goodie1Lifes = 2;
 		gui.ClickedUseGoodie(0, 1);
+		Assert.True(Social.ReportedProgress.Remove("ACHIEVEMENT_ID_FIRST_JETPACK"));
 		gui.ClickedUseGoodie(0, 1);
 		Assert.Equal(1, gui.goodie1Lifes);
+		Assert.DoesNotContain("ACHIEVEMENT_ID_FIRST_JETPACK", Social.ReportedProgress.Keys);
 
 		// The last nuke greys its slot; the nukes owned go down with it.
 		gui.ClickedUseGoodie(5, 3);
 		Assert.Equal(0, gui.goodie3Lifes);
 		Assert.Equal(0, cc.number_of_nukes_owned);
 		Assert.Equal(Grey, gui.goodieIcon3.color);
+		Assert.True(Social.ReportedProgress.Remove("ACHIEVEMENT_ID_USE_NUKE"));
 		gui.ClickedUseGoodie(5, 3);
 		Assert.Equal(1, cc.how_many_times_has_used_nukes_in_current_launch);
+		Assert.DoesNotContain("ACHIEVEMENT_ID_USE_NUKE", Social.ReportedProgress.Keys);
 		Assert.Empty(EngineHost.Exceptions);
 	}
 

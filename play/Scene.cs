@@ -18,6 +18,8 @@ public static class Scene
 		GameInfoController gic = gicRoot.GetComponent<GameInfoController>();
 		gic.always_show_various_windows_for_translation_testing = false;
 		gic.bulletsInaGun = new int[15];
+		// Scene picks for the Street Sweeper: the most bullets a run can bring, and its push.
+		gic.gun_8bul_num = 10; gic.gun_8_fw_force = 60; gic.gun_8_up_force = 50;
 		roots.Add(gicRoot);
 
 		roots.Add(Make.Root("Time_Controller", typeof(Time_Controller)));

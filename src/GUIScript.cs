@@ -67,15 +67,20 @@ public class GUIScript : MonoBehaviour {
 	// The selected gun's tuning: the push of a shot up and forward, how much more a shot stops a fall, its reload
 	// speed (tuned as a percentage; the automatic guns have none and never wait for the reload circle) and its clip.
 	void Set_Gun () {
+		// Gun 8 never brings the same count: the fewer bullets, the stronger each shot.
+		if (cc.selectedGun == 8) {
+			cc.bulletsInaGun [8] = Random.Range (3, cc.gun_8bul_num + 1);
+			cc.gun_8bul_power_multiplier = cc.gun_8bul_num / cc.bulletsInaGun [8];
+		}
 		float[] up = { cc.gun_0_up_force, cc.gun_1_up_force, cc.gun_2_up_force, cc.gun_3_up_force, cc.gun_4_up_force, cc.gun_5_up_force, cc.gun_6_up_force,
-			cc.gun_7_up_force, cc.gun_8_up_force, cc.gun_9_up_force, cc.gun_10_up_force, cc.gun_11_up_force, cc.gun_12_up_force, cc.gun_13_up_force };
+			cc.gun_7_up_force, cc.gun_8_up_force * cc.gun_8bul_power_multiplier, cc.gun_9_up_force, cc.gun_10_up_force, cc.gun_11_up_force, cc.gun_12_up_force, cc.gun_13_up_force };
 		float[] fw = { cc.gun_0_fw_force, cc.gun_1_fw_force, cc.gun_2_fw_force, cc.gun_3_fw_force, cc.gun_4_fw_force, cc.gun_5_fw_force, cc.gun_6_fw_force,
-			cc.gun_7_fw_force, cc.gun_8_fw_force, cc.gun_9_fw_force, cc.gun_10_fw_force, cc.gun_11_fw_force, cc.gun_12_fw_force, cc.gun_13_fw_force };
+			cc.gun_7_fw_force, cc.gun_8_fw_force * cc.gun_8bul_power_multiplier, cc.gun_9_fw_force, cc.gun_10_fw_force, cc.gun_11_fw_force, cc.gun_12_fw_force, cc.gun_13_fw_force };
 		float[] amp = { cc.gun_0_amp, cc.gun_1_amp, cc.gun_2_amp, cc.gun_3_amp, cc.gun_4_amp, cc.gun_5_amp, cc.gun_6_amp,
 			cc.gun_7_amp, cc.gun_8_amp, cc.gun_9_amp, cc.gun_10_amp, cc.gun_11_amp, cc.gun_12_amp, cc.gun_13_amp };
 		float[] reload = { cc.gun_0_reload_speed, cc.gun_1_reload_speed, cc.gun_2_reload_speed, 100f, cc.gun_4_reload_speed, cc.gun_5_reload_speed, cc.gun_6_reload_speed,
 			cc.gun_7_reload_speed, 100f, 100f, 100f, 100f, cc.gun_12_reload_speed, cc.gun_13_reload_speed };
-		// Gun 8 has no tuned number: its count, which its description says changes from run to run, is bulletsInaGun [8].
+		// Gun 8's count is this run's bulletsInaGun [8].
 		int[] bullets = { cc.gun_0bul_num, cc.gun_1bul_num, cc.gun_2bul_num, cc.gun_3bul_num, cc.gun_4bul_num, cc.gun_5bul_num, cc.gun_6bul_num,
 			cc.gun_7bul_num, cc.bulletsInaGun [8], cc.gun_9bul_num, cc.gun_10bul_num, cc.gun_11bul_num, cc.gun_12bul_num, cc.gun_13bul_num };
 		int g = cc.selectedGun;

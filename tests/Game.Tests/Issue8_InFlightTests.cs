@@ -487,6 +487,27 @@ public class Issue8_InFlightTests
 		Assert.Empty(EngineHost.Exceptions);
 	}
 
+	// Rules: the Street Sweeper brings 3 to gun_8bul_num bullets a run, and its push is multiplied by
+	// gun_8bul_num / count; a shot from a clip of 3 to 5 plays the boost sound.
+	[Fact]
+	public void Rules_TheStreetSweepersClipChangesPerRunAndFewerBulletsPushHarder()
+	{
+		GameInfoController cc = Begin(c => c.selectedGun = 8);
+		for (int run = 0; run < 10 && cc.bulletsInaGun[8] > 5; run++) { Game.Restart(); cc = Game.cc; } // a boosted count
+		int count = cc.bulletsInaGun[8];
+		Assert.InRange(count, 3, 5);
+		Assert.Equal(count, cc.bulletSpritesListRef.Count);
+		Assert.Equal(cc.gun_8bul_num / count, cc.gun_8bul_power_multiplier);
+		Assert.Equal(cc.gun_8_up_force * cc.gun_8bul_power_multiplier, cc.gunForce);
+		UnitScript us = Fly(0.6f);
+		Vector2 v = us.rb.velocity;
+		int sounds = AndroidNativeAudio.Played.Count;
+		TapCharacter(us);
+		AssertNear(v.x + cc.gun_8_fw_force * cc.gun_8bul_power_multiplier / Mass, us.rb.velocity.x, "sweeper x");
+		Assert.Contains(AndroidNativeAudio.Played.Skip(sounds), p => p.EndsWith("boostSound.wav"));
+		Assert.Empty(EngineHost.Exceptions);
+	}
+
 	// Rules of a run's slots: the chest bomb chosen for slot 2 is armed, so a stall on the ground blows it (once, with
 	// the slot's life) instead of ending the run; the nukes are counted per launch; when critical bullets end, a shot
 	// pushes forward as before them.

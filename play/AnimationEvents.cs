@@ -34,6 +34,8 @@ public static class AnimationEvents
 		// The saw (enemy_10) rises and slams down over and over: the swoosh on the way down, then the landing, which
 		// kills a character caught under it (its teeth collider is off) or just thuds.
 		Add("enemy_10Animation", 1.5f, true, new[] { 0.7f, 0.85f }, new[] { "playFastFlySound", "checkIfEaten" });
+		// The whale (enemy_24) holds a swallowed character while its bar swings, then spits it out at the bar's height.
+		Add("enemy_24Animation", 3f, false, new[] { 1f }, new[] { "auto_spit_out" });
 		// A collected pickup flies off under the camera, then goes back under the pools.
 		Add("cashbagCollectedAnimation", 1f, false, new[] { 1f }, new[] { "ChangeParent" });
 		// A cannon's shot: at its end the animator is switched off so it stops overriding the turret.

@@ -319,8 +319,10 @@ public static class Prefabs
 				}
 				case 24:
 				{
-					Make.Obj("spit out", e, typeof(whale_spit_out_script));
+					// The whale's main animator: its default clip spits the character out at its end.
 					Enemy_24Script s = e.GetComponent<Enemy_24Script>();
+					s.mainanimator = Make.Obj("spit out", e, typeof(whale_spit_out_script), typeof(Animator)).GetComponent<Animator>();
+					s.mainanimator.DefaultState = "enemy_24Animation";
 					GameObject bar = PowerBar(e);
 					s.barAnimator = bar.GetComponent<Animator>();
 					s.powerBarMaskStrengthRef = (RectTransform)bar.transform.GetChild(0);

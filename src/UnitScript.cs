@@ -2131,6 +2131,7 @@ public class UnitScript: MonoBehaviour {
 						cc.gameOver = true;
 
 						GAMEOVERFUNCTION (true);
+						gameOverFunctionsActivated = true;
 
 						rb.velocity = new Vector2 (rb.velocity.x, 0f);
 						rb.isKinematic = true;

@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -200,11 +201,13 @@ public class Issue7_FlightTests
 	public void Job5_breakables_pay_and_show_the_cash_they_give()
 	{
 		Launch();
-		// The square guy met from the side (not from under his saw), then a meteorite.
-		Place(10, Ahead(0.05f));
+		// The square guy met at his body's lower corner (touching his teeth too, but not under his saw) pays once;
+		// then a meteorite.
+		Place(10, us.transform.position + new Vector3(0.4f, 1.1f, 0f));
 		Met("enemy_10");
+		Game.Step();
 		Assert.Equal(100, cc.cashBagsCollected);
-		Assert.Contains(50, cc.list_of_hit_items);
+		Assert.Single(cc.list_of_hit_items, i => i == 50);
 		Assert.Contains(UnityEngine.Object.FindObjectsOfType<plus_cash>(), p => p.how_much == 100);
 
 		int icons = UnityEngine.Object.FindObjectsOfType<plus_cash>().Length;
@@ -295,6 +298,22 @@ public class Issue7_FlightTests
 		Assert.False(us.rb.isKinematic);
 		Near(new Vector2(vx * 4f, strength * 4f) * (1f / Mass), probe.pushes[probe.pushes.Count - 1].after);
 		Assert.Same(us.gameObject, cc.cameraFollowRef.objectToFollow);
+		Wait(4f); // past the end of the whale's clip: it shot only once
+		Assert.Single(Debug.History.Skip(Game.SceneLogStart), l => l.StartsWith("power: "));
+		Assert.Empty(EngineHost.Exceptions);
+	}
+
+	[Fact]
+	public void Job6_the_whale_spits_out_a_character_nobody_taps_for_at_the_end_of_its_clip()
+	{
+		Launch();
+		Place(24, Ahead(0.05f));
+		Met("enemy_24");
+		Game.Step();
+		Assert.True(us.rb.isKinematic);
+		Assert.True(Until(() => !us.rb.isKinematic, 5f), "never spat out");
+		Assert.True(us.unitSpriteRenderer.enabled && us.allowedToControl);
+		Assert.True(Game.RunUntilGameOver(30f));
 		Assert.Empty(EngineHost.Exceptions);
 	}
 
@@ -643,6 +662,9 @@ public class Issue7_FlightTests
 			Assert.True(us.wasItABloodyEnd);
 			Assert.True(us.rb.isKinematic);
 			Assert.DoesNotContain(49, cc.list_of_hit_items);
+			// The run ends once.
+			Assert.True(Game.RunUntilGameOver(20f));
+			Assert.Single(Debug.History.Skip(Game.SceneLogStart), l => l == "game over function");
 		}
 		else
 		{

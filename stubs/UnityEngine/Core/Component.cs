@@ -40,6 +40,8 @@ namespace UnityEngine
                 m_Enabled = value;
                 MonoBehaviour mb = this as MonoBehaviour;
                 if (mb != null) EngineHost.EnabledChanged(mb);
+                Animator animator = this as Animator;
+                if (animator != null && value && animator.DefaultState != null) animator.Play(animator.DefaultState);
             }
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's Animator and RuntimeAnimatorController: keeps the state last played and the parameters set.
+// Stand-in for the Unity engine's Animator and RuntimeAnimatorController: keeps the state last played and the parameters set, and plays its default state when switched on.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -14,6 +14,8 @@ namespace UnityEngine
         // The state name last given to Play, and the normalized time it was started at.
         public string CurrentState;
         public float CurrentNormalizedTime;
+        // The controller's default state, played from its start each time the animator is switched on (null: none).
+        public string DefaultState;
         // Parameters by name (lists, so that a copied Animator gets its own).
         List<string> names = new List<string>();
         List<object> values = new List<object>();

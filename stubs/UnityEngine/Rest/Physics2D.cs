@@ -143,6 +143,8 @@ namespace UnityEngine
             foreach (var ev in events)
             {
                 Contact ct = ev.Key;
+                // A collider that an earlier callback of this step switched off or deactivated gets no further ones.
+                if (ev.Value != 2 && !(ct.a.isActiveAndEnabled && ct.b.isActiveAndEnabled)) continue;
                 string msg = (ct.trigger ? "OnTrigger" : "OnCollision") + (ev.Value == 0 ? "Enter2D" : ev.Value == 1 ? "Stay2D" : "Exit2D");
                 Send(ct.a, ct.rbA, ct.b, ct.rbB, msg, ct.trigger);
                 Send(ct.b, ct.rbB, ct.a, ct.rbA, msg, ct.trigger);

@@ -136,6 +136,8 @@ public class CameraFollow : MonoBehaviour {
 			moveCameraToTheLeft = 4.5f;
 			originalYpos = 16.4f;
 			camera_follow_fix = 0.003f;
+			rememberOriginalYPos = originalYpos;
+			rememberOriginalToTheLeft = moveCameraToTheLeft;
 		}			
 	}
 	

@@ -242,6 +242,9 @@ public class FadeScript : MonoBehaviour {
 			
 		} else if (_lerpTimer >= 1.0f){
 			
+			// Cleared before WhatToDo, so the fade-out that it starts keeps the guard on.
+			_currentlyFading = false;
+
 			//call the function to dispaly stuff here while faded in
 			WhatToDo(whatToDo);
 			
@@ -250,7 +253,6 @@ public class FadeScript : MonoBehaviour {
 			
 			_lerpTimer = 0.0f;
 			
-			_currentlyFading = false;
 			
 		}
 	}

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 using UnityEngine.UI;
 
@@ -150,7 +151,7 @@ public partial class GameInfoController : MonoBehaviour {
 		e_28_start_offset = e_25_start_offset + e_25_possibility;
 		// spawnMax is the exclusive top of the ground roll, with the empty band as the last slice.
 		// A zero empty weight leaves no empty band.
-		spawnMax = e_28_start_offset + emptyness_possibility;
+		spawnMax = e_28_start_offset + e_28_possibility + emptyness_possibility;
 
 
 
@@ -172,7 +173,7 @@ public partial class GameInfoController : MonoBehaviour {
 		e_34_start_offset = e_33_start_offset + e_33_possibility;
 		// spawnMaxAir is the exclusive top of the air roll. The enemy bands come first and the air
 		// empty band is the last slice.
-		spawnMaxAir = e_34_start_offset + air_emptyness_possibility;
+		spawnMaxAir = e_34_start_offset + e_34_possibility + air_emptyness_possibility;
 
 		// Keeps a second copy of the air total as it was computed at load time.
 		remember_spawnMaxAir = spawnMaxAir;
@@ -292,52 +293,52 @@ public partial class GameInfoController : MonoBehaviour {
 		
 		// e_25 has one bounce pair per material: rock, iron, gold and diamond.
 		string jsonValue72 = (string)(jsonDataConvert["ENEMIES"][0][22]["rock_bounce_up"]);
-		e_25bounc_up_rock = float.Parse(jsonValue72);
+		e_25bounc_up_rock = float.Parse(jsonValue72, CultureInfo.InvariantCulture);
 		
 		string jsonValue73 = (string)(jsonDataConvert["ENEMIES"][0][22]["rock_bounce_forward"]);
-		e_25bounc_fw_rock = float.Parse(jsonValue73);
+		e_25bounc_fw_rock = float.Parse(jsonValue73, CultureInfo.InvariantCulture);
 		
 		string jsonValue74 = (string)(jsonDataConvert["ENEMIES"][0][22]["iron_bounce_up"]);
-		e_25bounc_up_iron = float.Parse(jsonValue74);
+		e_25bounc_up_iron = float.Parse(jsonValue74, CultureInfo.InvariantCulture);
 		
 		string jsonValue75 = (string)(jsonDataConvert["ENEMIES"][0][22]["iron_bounce_forward"]);
-		e_25bounc_fw_iron = float.Parse(jsonValue75);
+		e_25bounc_fw_iron = float.Parse(jsonValue75, CultureInfo.InvariantCulture);
 		
 		string jsonValue76 = (string)(jsonDataConvert["ENEMIES"][0][22]["gold_bounce_up"]);
-		e_25bounc_up_gold = float.Parse(jsonValue76);
+		e_25bounc_up_gold = float.Parse(jsonValue76, CultureInfo.InvariantCulture);
 		
 		string jsonValue77 = (string)(jsonDataConvert["ENEMIES"][0][22]["gold_bounce_forward"]);
-		e_25bounc_fw_gold = float.Parse(jsonValue77);
+		e_25bounc_fw_gold = float.Parse(jsonValue77, CultureInfo.InvariantCulture);
 		
 		string jsonValue78 = (string)(jsonDataConvert["ENEMIES"][0][22]["diamond_bounce_up"]);
-		e_25bounc_up_diamond = float.Parse(jsonValue78);
+		e_25bounc_up_diamond = float.Parse(jsonValue78, CultureInfo.InvariantCulture);
 		
 		string jsonValue79 = (string)(jsonDataConvert["ENEMIES"][0][22]["diamond_bounce_forward"]);
-		e_25bounc_fw_diamond = float.Parse(jsonValue79);
+		e_25bounc_fw_diamond = float.Parse(jsonValue79, CultureInfo.InvariantCulture);
 		
 		string jsonValue80 = (string)(jsonDataConvert["ENEMIES"][0][23]["first_punch_strength_downward"]);
-		e_26punch_strength_downward = float.Parse(jsonValue80);
+		e_26punch_strength_downward = float.Parse(jsonValue80, CultureInfo.InvariantCulture);
 		
 		string jsonValue81 = (string)(jsonDataConvert["ENEMIES"][0][23]["first_punch_forward"]);
-		e_26punch_strength_forward = float.Parse(jsonValue81);
+		e_26punch_strength_forward = float.Parse(jsonValue81, CultureInfo.InvariantCulture);
 		
 		string jsonValue82 = (string)(jsonDataConvert["ENEMIES"][0][23]["second_kick_strength_downward"]);
-		e_26kick_strength_downward = float.Parse(jsonValue82);
+		e_26kick_strength_downward = float.Parse(jsonValue82, CultureInfo.InvariantCulture);
 		
 		string jsonValue83 = (string)(jsonDataConvert["ENEMIES"][0][23]["second_kick_strength_forward"]);
-		e_26kick_strength_forward = float.Parse(jsonValue83);
+		e_26kick_strength_forward = float.Parse(jsonValue83, CultureInfo.InvariantCulture);
 		
 		string jsonValue84 = (string)(jsonDataConvert["ENEMIES"][0][28]["bounce_up"]);
-		e_32bounc_up = float.Parse(jsonValue84);
+		e_32bounc_up = float.Parse(jsonValue84, CultureInfo.InvariantCulture);
 		
 		string jsonValue85 = (string)(jsonDataConvert["ENEMIES"][0][28]["bounce_forward"]);
-		e_32bounc_fw = float.Parse(jsonValue85);
+		e_32bounc_fw = float.Parse(jsonValue85, CultureInfo.InvariantCulture);
 		
 		string jsonValue86 = (string)(jsonDataConvert["ENEMIES"][0][29]["bounce_up"]);
-		e_33bounc_up = float.Parse(jsonValue86);
+		e_33bounc_up = float.Parse(jsonValue86, CultureInfo.InvariantCulture);
 		
 		string jsonValue87 = (string)(jsonDataConvert["ENEMIES"][0][29]["bounce_forward"]);
-		e_33bounc_fw = float.Parse(jsonValue87);
+		e_33bounc_fw = float.Parse(jsonValue87, CultureInfo.InvariantCulture);
 
 		
 		//cannons
@@ -347,77 +348,77 @@ public partial class GameInfoController : MonoBehaviour {
 		string jsonC1 = (string)(jsonDataConvert["CANNONS"][0][0]["price"]);
 		// This price is still unscaled here. prices_multiplier is applied further down, once every
 		// section has been read.
-		cannon_4_price = float.Parse(jsonC1);
+		cannon_4_price = float.Parse(jsonC1, CultureInfo.InvariantCulture);
 	
 		string jsonC2 = (string)(jsonDataConvert["CANNONS"][0][0]["shoot_power"]);
-		cannon_4_shoot_power = float.Parse(jsonC2);
+		cannon_4_shoot_power = float.Parse(jsonC2, CultureInfo.InvariantCulture);
 		
 		string jsonC3 = (string)(jsonDataConvert["CANNONS"][0][0]["aim_rotation_speed"]);
-		cannon_4_rotate_speed = float.Parse(jsonC3);
+		cannon_4_rotate_speed = float.Parse(jsonC3, CultureInfo.InvariantCulture);
 		
 		
 		slingshot_shopper_face = (string)(jsonDataConvert["CANNONS"][0][1]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		slingshot_name_EN = (string)(jsonDataConvert["CANNONS"][0][1]["item_name_(in_shop)"]);
 		slingshot_description_EN = (string)(jsonDataConvert["CANNONS"][0][1]["item_description_(in_shop)"]);
 		string jsonC4 = (string)(jsonDataConvert["CANNONS"][0][1]["price"]);
-		slingshot_price = float.Parse(jsonC4);
+		slingshot_price = float.Parse(jsonC4, CultureInfo.InvariantCulture);
 		string jsonC5 = (string)(jsonDataConvert["CANNONS"][0][1]["shoot_power"]);
-		giant_slingshot_power = float.Parse(jsonC5);
+		giant_slingshot_power = float.Parse(jsonC5, CultureInfo.InvariantCulture);
 		
 		
 		cannon_6_shopper_face = (string)(jsonDataConvert["CANNONS"][0][2]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		cannon_6_name_EN = (string)(jsonDataConvert["CANNONS"][0][2]["item_name_(in_shop)"]);
 		cannon_6_description_EN = (string)(jsonDataConvert["CANNONS"][0][2]["item_description_(in_shop)"]);
 		string jsonC6 = (string)(jsonDataConvert["CANNONS"][0][2]["price"]);
-		cannon_6_price = float.Parse(jsonC6);
+		cannon_6_price = float.Parse(jsonC6, CultureInfo.InvariantCulture);
 		
 		string jsonC7 = (string)(jsonDataConvert["CANNONS"][0][2]["shoot_power"]);
-		cannon_6_shoot_power = float.Parse(jsonC7); 
+		cannon_6_shoot_power = float.Parse(jsonC7, CultureInfo.InvariantCulture); 
 		string jsonC8 = (string)(jsonDataConvert["CANNONS"][0][2]["aim_rotation_speed"]);
-		cannon_6_rotate_speed = float.Parse(jsonC8);
+		cannon_6_rotate_speed = float.Parse(jsonC8, CultureInfo.InvariantCulture);
 		
 		
 		bow_shopper_face = (string)(jsonDataConvert["CANNONS"][0][3]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		bow_name_EN = (string)(jsonDataConvert["CANNONS"][0][3]["item_name_(in_shop)"]);
 		bow_description_EN = (string)(jsonDataConvert["CANNONS"][0][3]["item_description_(in_shop)"]);
 		string jsonC9 = (string)(jsonDataConvert["CANNONS"][0][3]["price"]);
-		bow_price = float.Parse(jsonC9);
+		bow_price = float.Parse(jsonC9, CultureInfo.InvariantCulture);
 		// The bow reads a differently named power key. Its value feeds bow_power, not a cannon
 		// shoot_power field.
 		string jsonC10 = (string)(jsonDataConvert["CANNONS"][0][3]["bow_power_(different_mechanic_so_this_number_is_not_related_to_cannon_numbers)"]);
-		bow_power = float.Parse(jsonC10);
+		bow_power = float.Parse(jsonC10, CultureInfo.InvariantCulture);
 		
 		// The number of explosions is parsed as a float even though it is a count.
 		string jsonC11 = (string)(jsonDataConvert["CANNONS"][0][3]["arrow_booster_number_of_explosions"]);
-		arrow_booster_number_of_explosions = float.Parse(jsonC11);
+		arrow_booster_number_of_explosions = float.Parse(jsonC11, CultureInfo.InvariantCulture);
 		
 		string jsonC12 = (string)(jsonDataConvert["CANNONS"][0][3]["arrow_booster_forward_power"]);
-		arrow_booster_forward_power = float.Parse(jsonC12);
+		arrow_booster_forward_power = float.Parse(jsonC12, CultureInfo.InvariantCulture);
 		
 		string jsonC13 = (string)(jsonDataConvert["CANNONS"][0][3]["arrow_booster_upward_power"]);
-		arrow_booster_upward_power = float.Parse(jsonC13);
+		arrow_booster_upward_power = float.Parse(jsonC13, CultureInfo.InvariantCulture);
 
 		
 		cannon_1_shopper_face = (string)(jsonDataConvert["CANNONS"][0][4]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		cannon_1_name_EN = (string)(jsonDataConvert["CANNONS"][0][4]["item_name_(in_shop)"]);
 		cannon_1_description_EN = (string)(jsonDataConvert["CANNONS"][0][4]["item_description_(in_shop)"]);
 		string jsonC14 = (string)(jsonDataConvert["CANNONS"][0][4]["price"]);
-		cannon_1_price = float.Parse(jsonC14);
+		cannon_1_price = float.Parse(jsonC14, CultureInfo.InvariantCulture);
 		string jsonC15 = (string)(jsonDataConvert["CANNONS"][0][4]["shoot_power"]);
-		cannon_1_shoot_power = float.Parse(jsonC15);
+		cannon_1_shoot_power = float.Parse(jsonC15, CultureInfo.InvariantCulture);
 		string jsonC16 = (string)(jsonDataConvert["CANNONS"][0][4]["aim_rotation_speed"]);
-		cannon_1_rotate_speed = float.Parse(jsonC16);
+		cannon_1_rotate_speed = float.Parse(jsonC16, CultureInfo.InvariantCulture);
 
 		
 		cannon_2_shopper_face = (string)(jsonDataConvert["CANNONS"][0][5]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		cannon_2_name_EN = (string)(jsonDataConvert["CANNONS"][0][5]["item_name_(in_shop)"]);
 		cannon_2_description_EN = (string)(jsonDataConvert["CANNONS"][0][5]["item_description_(in_shop)"]);
 		string jsonC17 = (string)(jsonDataConvert["CANNONS"][0][5]["price"]);
-		cannon_2_price = float.Parse(jsonC17);
+		cannon_2_price = float.Parse(jsonC17, CultureInfo.InvariantCulture);
 		string jsonC18 = (string)(jsonDataConvert["CANNONS"][0][5]["shoot_power"]);
-		cannon_2_shoot_power = float.Parse(jsonC18);
+		cannon_2_shoot_power = float.Parse(jsonC18, CultureInfo.InvariantCulture);
 		string jsonC19 = (string)(jsonDataConvert["CANNONS"][0][5]["aim_rotation_speed"]);
-		cannon_2_rotate_speed = float.Parse(jsonC19);
+		cannon_2_rotate_speed = float.Parse(jsonC19, CultureInfo.InvariantCulture);
 		
 		
 		
@@ -425,75 +426,75 @@ public partial class GameInfoController : MonoBehaviour {
 		cannon_7_name_EN = (string)(jsonDataConvert["CANNONS"][0][6]["item_name_(in_shop)"]);
 		cannon_7_description_EN = (string)(jsonDataConvert["CANNONS"][0][6]["item_description_(in_shop)"]);
 		string jsonC20 = (string)(jsonDataConvert["CANNONS"][0][6]["price"]);
-		cannon_7_price = float.Parse(jsonC20);
+		cannon_7_price = float.Parse(jsonC20, CultureInfo.InvariantCulture);
 		// Cannon 7 has its own longer shoot power key; a plain "shoot_power" key in that entry
 		// would not be read.
 		string jsonC21 = (string)(jsonDataConvert["CANNONS"][0][6]["shoot_power_(mechanic_related_to_cannons_but_has_a_heavy_spear_attached_which_affect_power)"]);
-		cannon_7_shoot_power = float.Parse(jsonC21);
+		cannon_7_shoot_power = float.Parse(jsonC21, CultureInfo.InvariantCulture);
 		string jsonC22 = (string)(jsonDataConvert["CANNONS"][0][6]["aim_rotation_speed"]);
-		cannon_7_rotate_speed = float.Parse(jsonC22);
+		cannon_7_rotate_speed = float.Parse(jsonC22, CultureInfo.InvariantCulture);
 		
 		
 		cannon_8_shopper_face = (string)(jsonDataConvert["CANNONS"][0][7]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		cannon_8_name_EN = (string)(jsonDataConvert["CANNONS"][0][7]["item_name_(in_shop)"]);
 		cannon_8_description_EN = (string)(jsonDataConvert["CANNONS"][0][7]["item_description_(in_shop)"]);
 		string jsonC23 = (string)(jsonDataConvert["CANNONS"][0][7]["price"]);
-		cannon_8_price = float.Parse(jsonC23);
+		cannon_8_price = float.Parse(jsonC23, CultureInfo.InvariantCulture);
 		string jsonC24 = (string)(jsonDataConvert["CANNONS"][0][7]["shoot_power"]);
-		cannon_8_shoot_power = float.Parse(jsonC24);
+		cannon_8_shoot_power = float.Parse(jsonC24, CultureInfo.InvariantCulture);
 		string jsonC25 = (string)(jsonDataConvert["CANNONS"][0][7]["aim_rotation_speed"]);
-		cannon_8_rotate_speed = float.Parse(jsonC25);
+		cannon_8_rotate_speed = float.Parse(jsonC25, CultureInfo.InvariantCulture);
 		
 		cannon_9_shopper_face = (string)(jsonDataConvert["CANNONS"][0][8]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		cannon_9_name_EN = (string)(jsonDataConvert["CANNONS"][0][8]["item_name_(in_shop)"]);
 		cannon_9_description_EN = (string)(jsonDataConvert["CANNONS"][0][8]["item_description_(in_shop)"]);
 		string jsonC26 = (string)(jsonDataConvert["CANNONS"][0][8]["price"]);
-		cannon_9_price = float.Parse(jsonC26);
+		cannon_9_price = float.Parse(jsonC26, CultureInfo.InvariantCulture);
 		string jsonC27 = (string)(jsonDataConvert["CANNONS"][0][8]["shoot_power"]);
-		cannon_9_shoot_power = float.Parse(jsonC27);
+		cannon_9_shoot_power = float.Parse(jsonC27, CultureInfo.InvariantCulture);
 		
 		string jsonC28 = (string)(jsonDataConvert["CANNONS"][0][8]["aim_rotation_speed"]);
-		cannon_9_rotate_speed = float.Parse(jsonC28);
+		cannon_9_rotate_speed = float.Parse(jsonC28, CultureInfo.InvariantCulture);
 		
 		
 		cannon_10_shopper_face = (string)(jsonDataConvert["CANNONS"][0][9]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		cannon_10_name_EN = (string)(jsonDataConvert["CANNONS"][0][9]["item_name_(in_shop)"]);
 		cannon_10_description_EN = (string)(jsonDataConvert["CANNONS"][0][9]["item_description_(in_shop)"]);
 		string jsonC29 = (string)(jsonDataConvert["CANNONS"][0][9]["price"]);
-		cannon_10_price = float.Parse(jsonC29);
+		cannon_10_price = float.Parse(jsonC29, CultureInfo.InvariantCulture);
 		string jsonC30 = (string)(jsonDataConvert["CANNONS"][0][9]["shoot_power"]);
-		cannon_10_shoot_power = float.Parse(jsonC30);
+		cannon_10_shoot_power = float.Parse(jsonC30, CultureInfo.InvariantCulture);
 		string jsonC31 = (string)(jsonDataConvert["CANNONS"][0][9]["aim_rotation_speed"]);
-		cannon_10_rotate_speed = float.Parse(jsonC31);
+		cannon_10_rotate_speed = float.Parse(jsonC31, CultureInfo.InvariantCulture);
 		
 		
 		// Kept as the raw string without parsing.
 		game_version = (string)(jsonDataConvert["IMPORTANT_GAME_PLAY_VALUES"][0][0]["game_version"]);
 		
 		string jsonN2 = (string)(jsonDataConvert["IMPORTANT_GAME_PLAY_VALUES"][0][2]["unit_gravity_strength"]);
-		unit_gravity = float.Parse(jsonN2);
+		unit_gravity = float.Parse(jsonN2, CultureInfo.InvariantCulture);
 		
 		string jsonN3 = (string)(jsonDataConvert["IMPORTANT_GAME_PLAY_VALUES"][0][2]["upward_force"]);
-		upward_force = float.Parse(jsonN3);
+		upward_force = float.Parse(jsonN3, CultureInfo.InvariantCulture);
 		
 		string jsonN4 = (string)(jsonDataConvert["IMPORTANT_GAME_PLAY_VALUES"][0][2]["downward_force"]);
-		downward_force = float.Parse(jsonN4);
+		downward_force = float.Parse(jsonN4, CultureInfo.InvariantCulture);
 		
 		// Time scale and fixed delta time are only stored here. This method does not apply them to
 		// Unity's Time settings.
 		string jsonN5 = (string)(jsonDataConvert["IMPORTANT_GAME_PLAY_VALUES"][0][3]["time_scale"]);
-		gameTimeScale = float.Parse(jsonN5);
+		gameTimeScale = float.Parse(jsonN5, CultureInfo.InvariantCulture);
 		
 		string jsonN6 = (string)(jsonDataConvert["IMPORTANT_GAME_PLAY_VALUES"][0][3]["delta_time"]);
-		gameFixedDeltaTime = float.Parse(jsonN6);
+		gameFixedDeltaTime = float.Parse(jsonN6, CultureInfo.InvariantCulture);
 		
 		// control_strength comes from entry 1, while gravity and forces come from entry 2 and
 		// timing from entry 3 of this section.
 		string jsonN7 = (string)(jsonDataConvert["IMPORTANT_GAME_PLAY_VALUES"][0][1]["control_strength"]);
-		control_strength = float.Parse(jsonN7);
+		control_strength = float.Parse(jsonN7, CultureInfo.InvariantCulture);
 		
 		string jsonN8 = (string)(jsonDataConvert["IMPORTANT_GAME_PLAY_VALUES"][0][3]["delta_time_multiplier"]);
-		delta_time_multiplier = float.Parse(jsonN8);
+		delta_time_multiplier = float.Parse(jsonN8, CultureInfo.InvariantCulture);
 		
 		// The entry 4 switches are test toggles. Each must be "true" or "false" or bool.Parse
 		// throws.
@@ -528,35 +529,35 @@ public partial class GameInfoController : MonoBehaviour {
 		gun_0descrEN = (string)(jsonDataConvert["GUNS"][0][0]["item_description_(in_shop)"]);
 		gun_0_shopper_face = (string)(jsonDataConvert["GUNS"][0][0]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG1 = (string)(jsonDataConvert["GUNS"][0][0]["price"]);
-		gun_0price =  float.Parse(jsonG1);
+		gun_0price =  float.Parse(jsonG1, CultureInfo.InvariantCulture);
 		string jsonG2 = (string)(jsonDataConvert["GUNS"][0][0]["shoot_power_upward"]);
-		gun_0_up_force =  float.Parse(jsonG2);
+		gun_0_up_force =  float.Parse(jsonG2, CultureInfo.InvariantCulture);
 		string jsonG3 = (string)(jsonDataConvert["GUNS"][0][0]["shoot_power_forward"]);
-		gun_0_fw_force =  float.Parse(jsonG3);
+		gun_0_fw_force =  float.Parse(jsonG3, CultureInfo.InvariantCulture);
 		string jsonG4 = (string)(jsonDataConvert["GUNS"][0][0]["number_of_bullets"]);
 		gun_0bul_num = int.Parse(jsonG4);
 		// Going by the key text, a smaller reload number means a slower reload.
 		string jsonG5 = (string)(jsonDataConvert["GUNS"][0][0]["gun_reload_speed_(smaller_number_equals_slower_reload)"]);
-		gun_0_reload_speed =  float.Parse(jsonG5);
+		gun_0_reload_speed =  float.Parse(jsonG5, CultureInfo.InvariantCulture);
 		string jsonG6 = (string)(jsonDataConvert["GUNS"][0][0]["gun_amplification"]);
-		gun_0_amp =  float.Parse(jsonG6);
+		gun_0_amp =  float.Parse(jsonG6, CultureInfo.InvariantCulture);
 		
 		
 		gun_1nameEN = (string)(jsonDataConvert["GUNS"][0][1]["item_name_(in_shop)"]);
 		gun_1descrEN = (string)(jsonDataConvert["GUNS"][0][1]["item_description_(in_shop)"]);
 		gun_1_shopper_face = (string)(jsonDataConvert["GUNS"][0][1]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG7 = (string)(jsonDataConvert["GUNS"][0][1]["price"]);
-		gun_1price =  float.Parse(jsonG7); 
+		gun_1price =  float.Parse(jsonG7, CultureInfo.InvariantCulture); 
 		string jsonG8 = (string)(jsonDataConvert["GUNS"][0][1]["shoot_power_upward"]);
-		gun_1_up_force =  float.Parse(jsonG8);
+		gun_1_up_force =  float.Parse(jsonG8, CultureInfo.InvariantCulture);
 		string jsonG9 = (string)(jsonDataConvert["GUNS"][0][1]["shoot_power_forward"]);
-		gun_1_fw_force =  float.Parse(jsonG9);
+		gun_1_fw_force =  float.Parse(jsonG9, CultureInfo.InvariantCulture);
 		string jsonG10 = (string)(jsonDataConvert["GUNS"][0][1]["number_of_bullets"]);
 		gun_1bul_num = int.Parse(jsonG10);
 		string jsonG11 = (string)(jsonDataConvert["GUNS"][0][1]["gun_reload_speed_(smaller_number_equals_slower_reload)"]);
-		gun_1_reload_speed =  float.Parse(jsonG11);
+		gun_1_reload_speed =  float.Parse(jsonG11, CultureInfo.InvariantCulture);
 		string jsonG12 = (string)(jsonDataConvert["GUNS"][0][1]["gun_amplification"]);
-		gun_1_amp =  float.Parse(jsonG12);
+		gun_1_amp =  float.Parse(jsonG12, CultureInfo.InvariantCulture);
 		
 		
 		
@@ -564,17 +565,17 @@ public partial class GameInfoController : MonoBehaviour {
 		gun_2descrEN = (string)(jsonDataConvert["GUNS"][0][2]["item_description_(in_shop)"]);
 		gun_2_shopper_face = (string)(jsonDataConvert["GUNS"][0][2]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG13 = (string)(jsonDataConvert["GUNS"][0][2]["price"]);
-		gun_2price =  float.Parse(jsonG13);
+		gun_2price =  float.Parse(jsonG13, CultureInfo.InvariantCulture);
 		string jsonG14 = (string)(jsonDataConvert["GUNS"][0][2]["shoot_power_upward"]);
-		gun_2_up_force =  float.Parse(jsonG14);
+		gun_2_up_force =  float.Parse(jsonG14, CultureInfo.InvariantCulture);
 		string jsonG15 = (string)(jsonDataConvert["GUNS"][0][2]["shoot_power_forward"]);
-		gun_2_fw_force =  float.Parse(jsonG15);
+		gun_2_fw_force =  float.Parse(jsonG15, CultureInfo.InvariantCulture);
 		string jsonG16 = (string)(jsonDataConvert["GUNS"][0][2]["number_of_bullets"]);
 		gun_2bul_num = int.Parse(jsonG16);
 		string jsonG17 = (string)(jsonDataConvert["GUNS"][0][2]["gun_reload_speed_(smaller_number_equals_slower_reload)"]);
-		gun_2_reload_speed =  float.Parse(jsonG17);
+		gun_2_reload_speed =  float.Parse(jsonG17, CultureInfo.InvariantCulture);
 		string jsonG18 = (string)(jsonDataConvert["GUNS"][0][2]["gun_amplification"]);
-		gun_2_amp =  float.Parse(jsonG18);
+		gun_2_amp =  float.Parse(jsonG18, CultureInfo.InvariantCulture);
 		
 		
 	
@@ -584,15 +585,15 @@ public partial class GameInfoController : MonoBehaviour {
 		gun_3descrEN = (string)(jsonDataConvert["GUNS"][0][3]["item_description_(in_shop)"]);
 		gun_3_shopper_face = (string)(jsonDataConvert["GUNS"][0][3]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG19 = (string)(jsonDataConvert["GUNS"][0][3]["price"]);
-		gun_3price =  float.Parse(jsonG19);
+		gun_3price =  float.Parse(jsonG19, CultureInfo.InvariantCulture);
 		string jsonG20 = (string)(jsonDataConvert["GUNS"][0][3]["shoot_power_upward"]);
-		gun_3_up_force =  float.Parse(jsonG20);
+		gun_3_up_force =  float.Parse(jsonG20, CultureInfo.InvariantCulture);
 		string jsonG21 = (string)(jsonDataConvert["GUNS"][0][3]["shoot_power_forward"]);
-		gun_3_fw_force =  float.Parse(jsonG21);
+		gun_3_fw_force =  float.Parse(jsonG21, CultureInfo.InvariantCulture);
 		string jsonG22 = (string)(jsonDataConvert["GUNS"][0][3]["number_of_bullets"]);
 		gun_3bul_num = int.Parse(jsonG22);
 		string jsonG23 = (string)(jsonDataConvert["GUNS"][0][3]["gun_amplification"]);
-		gun_3_amp =  float.Parse(jsonG23);
+		gun_3_amp =  float.Parse(jsonG23, CultureInfo.InvariantCulture);
 		
 		
 		
@@ -600,17 +601,17 @@ public partial class GameInfoController : MonoBehaviour {
 		gun_4descrEN = (string)(jsonDataConvert["GUNS"][0][4]["item_description_(in_shop)"]);
 		gun_4_shopper_face = (string)(jsonDataConvert["GUNS"][0][4]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG24 = (string)(jsonDataConvert["GUNS"][0][4]["price"]);
-		gun_4price =  float.Parse(jsonG24);
+		gun_4price =  float.Parse(jsonG24, CultureInfo.InvariantCulture);
 		string jsonG25 = (string)(jsonDataConvert["GUNS"][0][4]["shoot_power_upward"]);
-		gun_4_up_force =  float.Parse(jsonG25);
+		gun_4_up_force =  float.Parse(jsonG25, CultureInfo.InvariantCulture);
 		string jsonG26 = (string)(jsonDataConvert["GUNS"][0][4]["shoot_power_forward"]);
-		gun_4_fw_force =  float.Parse(jsonG26);
+		gun_4_fw_force =  float.Parse(jsonG26, CultureInfo.InvariantCulture);
 		string jsonG27 = (string)(jsonDataConvert["GUNS"][0][4]["number_of_bullets"]);
 		gun_4bul_num = int.Parse(jsonG27);
 		string jsonG28 = (string)(jsonDataConvert["GUNS"][0][4]["gun_reload_speed_(smaller_number_equals_slower_reload)"]);
-		gun_4_reload_speed =  float.Parse(jsonG28);
+		gun_4_reload_speed =  float.Parse(jsonG28, CultureInfo.InvariantCulture);
 		string jsonG29 = (string)(jsonDataConvert["GUNS"][0][4]["gun_amplification"]);
-		gun_4_amp =  float.Parse(jsonG29);
+		gun_4_amp =  float.Parse(jsonG29, CultureInfo.InvariantCulture);
 		
 		
 		
@@ -618,17 +619,17 @@ public partial class GameInfoController : MonoBehaviour {
 		gun_5descrEN = (string)(jsonDataConvert["GUNS"][0][5]["item_description_(in_shop)"]);
 		gun_5_shopper_face = (string)(jsonDataConvert["GUNS"][0][5]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG30 = (string)(jsonDataConvert["GUNS"][0][5]["price"]);
-		gun_5price =  float.Parse(jsonG30);
+		gun_5price =  float.Parse(jsonG30, CultureInfo.InvariantCulture);
 		string jsonG31 = (string)(jsonDataConvert["GUNS"][0][5]["shoot_power_upward"]);
-		gun_5_up_force =  float.Parse(jsonG31);
+		gun_5_up_force =  float.Parse(jsonG31, CultureInfo.InvariantCulture);
 		string jsonG32 = (string)(jsonDataConvert["GUNS"][0][5]["shoot_power_forward"]);
-		gun_5_fw_force =  float.Parse(jsonG32);
+		gun_5_fw_force =  float.Parse(jsonG32, CultureInfo.InvariantCulture);
 		string jsonG33 = (string)(jsonDataConvert["GUNS"][0][5]["number_of_bullets"]);
 		gun_5bul_num = int.Parse(jsonG33);
 		string jsonG34 = (string)(jsonDataConvert["GUNS"][0][5]["gun_reload_speed_(smaller_number_equals_slower_reload)"]);
-		gun_5_reload_speed =  float.Parse(jsonG34);
+		gun_5_reload_speed =  float.Parse(jsonG34, CultureInfo.InvariantCulture);
 		string jsonG35 = (string)(jsonDataConvert["GUNS"][0][5]["gun_amplification"]);
-		gun_5_amp =  float.Parse(jsonG35);
+		gun_5_amp =  float.Parse(jsonG35, CultureInfo.InvariantCulture);
 		
 		
 		
@@ -638,17 +639,17 @@ public partial class GameInfoController : MonoBehaviour {
 		gun_6descrEN = (string)(jsonDataConvert["GUNS"][0][6]["item_description_(in_shop)"]);
 		gun_6_shopper_face = (string)(jsonDataConvert["GUNS"][0][6]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG36 = (string)(jsonDataConvert["GUNS"][0][6]["price"]);
-		gun_6price =  float.Parse(jsonG36);
+		gun_6price =  float.Parse(jsonG36, CultureInfo.InvariantCulture);
 		string jsonG37 = (string)(jsonDataConvert["GUNS"][0][6]["shoot_power_upward"]);
-		gun_6_up_force =  float.Parse(jsonG37);
+		gun_6_up_force =  float.Parse(jsonG37, CultureInfo.InvariantCulture);
 		string jsonG38 = (string)(jsonDataConvert["GUNS"][0][6]["shoot_power_forward"]);
-		gun_6_fw_force =  float.Parse(jsonG38);
+		gun_6_fw_force =  float.Parse(jsonG38, CultureInfo.InvariantCulture);
 		string jsonG39 = (string)(jsonDataConvert["GUNS"][0][6]["number_of_bullets"]);
 		gun_6bul_num = int.Parse(jsonG39);
 		string jsonG40 = (string)(jsonDataConvert["GUNS"][0][6]["gun_reload_speed_(smaller_number_equals_slower_reload)"]);
-		gun_6_reload_speed =  float.Parse(jsonG40);
+		gun_6_reload_speed =  float.Parse(jsonG40, CultureInfo.InvariantCulture);
 		string jsonG41 = (string)(jsonDataConvert["GUNS"][0][6]["gun_amplification"]);
-		gun_6_amp =  float.Parse(jsonG41);
+		gun_6_amp =  float.Parse(jsonG41, CultureInfo.InvariantCulture);
 		
 		
 		
@@ -657,17 +658,17 @@ public partial class GameInfoController : MonoBehaviour {
 		gun_7descrEN = (string)(jsonDataConvert["GUNS"][0][7]["item_description_(in_shop)"]);
 		gun_7_shopper_face = (string)(jsonDataConvert["GUNS"][0][7]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG42 = (string)(jsonDataConvert["GUNS"][0][7]["price"]);
-		gun_7price =  float.Parse(jsonG42);
+		gun_7price =  float.Parse(jsonG42, CultureInfo.InvariantCulture);
 		string jsonG43 = (string)(jsonDataConvert["GUNS"][0][7]["shoot_power_upward"]);
-		gun_7_up_force =  float.Parse(jsonG43);
+		gun_7_up_force =  float.Parse(jsonG43, CultureInfo.InvariantCulture);
 		string jsonG44 = (string)(jsonDataConvert["GUNS"][0][7]["shoot_power_forward"]);
-		gun_7_fw_force =  float.Parse(jsonG44);
+		gun_7_fw_force =  float.Parse(jsonG44, CultureInfo.InvariantCulture);
 		string jsonG45 = (string)(jsonDataConvert["GUNS"][0][7]["number_of_bullets"]);
 		gun_7bul_num = int.Parse(jsonG45);
 		string jsonG46 = (string)(jsonDataConvert["GUNS"][0][7]["gun_reload_speed_(smaller_number_equals_slower_reload)"]);
-		gun_7_reload_speed =  float.Parse(jsonG46);
+		gun_7_reload_speed =  float.Parse(jsonG46, CultureInfo.InvariantCulture);
 		string jsonG47 = (string)(jsonDataConvert["GUNS"][0][7]["gun_amplification"]);
-		gun_7_amp =  float.Parse(jsonG47);
+		gun_7_amp =  float.Parse(jsonG47, CultureInfo.InvariantCulture);
 		
 		
 		
@@ -677,9 +678,9 @@ public partial class GameInfoController : MonoBehaviour {
 		gun_8descrEN = (string)(jsonDataConvert["GUNS"][0][8]["item_description_(in_shop)"]);
 		gun_8_shopper_face = (string)(jsonDataConvert["GUNS"][0][8]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG48 = (string)(jsonDataConvert["GUNS"][0][8]["price"]);
-		gun_8price =  float.Parse(jsonG48);
+		gun_8price =  float.Parse(jsonG48, CultureInfo.InvariantCulture);
 		string jsonG49 = (string)(jsonDataConvert["GUNS"][0][8]["gun_amplification"]);
-		gun_8_amp =  float.Parse(jsonG49);
+		gun_8_amp =  float.Parse(jsonG49, CultureInfo.InvariantCulture);
 		
 		
 		
@@ -687,15 +688,15 @@ public partial class GameInfoController : MonoBehaviour {
 		gun_9descrEN = (string)(jsonDataConvert["GUNS"][0][9]["item_description_(in_shop)"]);
 		gun_9_shopper_face = (string)(jsonDataConvert["GUNS"][0][9]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG50 = (string)(jsonDataConvert["GUNS"][0][9]["price"]);
-		gun_9price = float.Parse(jsonG50); 
+		gun_9price = float.Parse(jsonG50, CultureInfo.InvariantCulture); 
 		string jsonG51 = (string)(jsonDataConvert["GUNS"][0][9]["shoot_power_upward"]);
-		gun_9_up_force =  float.Parse(jsonG51);
+		gun_9_up_force =  float.Parse(jsonG51, CultureInfo.InvariantCulture);
 		string jsonG52 = (string)(jsonDataConvert["GUNS"][0][9]["shoot_power_forward"]);
-		gun_9_fw_force =  float.Parse(jsonG52);
+		gun_9_fw_force =  float.Parse(jsonG52, CultureInfo.InvariantCulture);
 		string jsonG53 = (string)(jsonDataConvert["GUNS"][0][9]["number_of_bullets"]);
 		gun_9bul_num = int.Parse(jsonG53);
 		string jsonG54 = (string)(jsonDataConvert["GUNS"][0][9]["gun_amplification"]);
-		gun_9_amp =  float.Parse(jsonG54);
+		gun_9_amp =  float.Parse(jsonG54, CultureInfo.InvariantCulture);
 		
 		
 		
@@ -703,15 +704,15 @@ public partial class GameInfoController : MonoBehaviour {
 		gun_10descrEN = (string)(jsonDataConvert["GUNS"][0][10]["item_description_(in_shop)"]);
 		gun_10_shopper_face = (string)(jsonDataConvert["GUNS"][0][10]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG55 = (string)(jsonDataConvert["GUNS"][0][10]["price"]);
-		gun_10price = float.Parse(jsonG55); 
+		gun_10price = float.Parse(jsonG55, CultureInfo.InvariantCulture); 
 		string jsonG56 = (string)(jsonDataConvert["GUNS"][0][10]["shoot_power_upward"]);
-		gun_10_up_force =  float.Parse(jsonG56);
+		gun_10_up_force =  float.Parse(jsonG56, CultureInfo.InvariantCulture);
 		string jsonG57 = (string)(jsonDataConvert["GUNS"][0][10]["shoot_power_forward"]);
-		gun_10_fw_force =  float.Parse(jsonG57);
+		gun_10_fw_force =  float.Parse(jsonG57, CultureInfo.InvariantCulture);
 		string jsonG58 = (string)(jsonDataConvert["GUNS"][0][10]["number_of_bullets"]);
 		gun_10bul_num = int.Parse(jsonG58);
 		string jsonG59 = (string)(jsonDataConvert["GUNS"][0][10]["gun_amplification"]);
-		gun_10_amp =  float.Parse(jsonG59);
+		gun_10_amp =  float.Parse(jsonG59, CultureInfo.InvariantCulture);
 		
 		
 		
@@ -719,15 +720,15 @@ public partial class GameInfoController : MonoBehaviour {
 		gun_11descrEN = (string)(jsonDataConvert["GUNS"][0][11]["item_description_(in_shop)"]);
 		gun_11_shopper_face = (string)(jsonDataConvert["GUNS"][0][11]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG60 = (string)(jsonDataConvert["GUNS"][0][11]["price"]);
-		gun_11price = float.Parse(jsonG60);
+		gun_11price = float.Parse(jsonG60, CultureInfo.InvariantCulture);
 		string jsonG61 = (string)(jsonDataConvert["GUNS"][0][11]["shoot_power_upward"]);
-		gun_11_up_force =  float.Parse(jsonG61);
+		gun_11_up_force =  float.Parse(jsonG61, CultureInfo.InvariantCulture);
 		string jsonG62 = (string)(jsonDataConvert["GUNS"][0][11]["shoot_power_forward"]);
-		gun_11_fw_force =  float.Parse(jsonG62);
+		gun_11_fw_force =  float.Parse(jsonG62, CultureInfo.InvariantCulture);
 		string jsonG63 = (string)(jsonDataConvert["GUNS"][0][11]["number_of_bullets"]);
 		gun_11bul_num = int.Parse(jsonG63);
 		string jsonG64 = (string)(jsonDataConvert["GUNS"][0][11]["gun_amplification"]);
-		gun_11_amp =  float.Parse(jsonG64);
+		gun_11_amp =  float.Parse(jsonG64, CultureInfo.InvariantCulture);
 		
 		
 		
@@ -735,22 +736,22 @@ public partial class GameInfoController : MonoBehaviour {
 		gun_12descrEN = (string)(jsonDataConvert["GUNS"][0][12]["item_description_(in_shop)"]);
 		gun_12_shopper_face = (string)(jsonDataConvert["GUNS"][0][12]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG65 = (string)(jsonDataConvert["GUNS"][0][12]["price"]);
-		gun_12price = float.Parse(jsonG65); 
+		gun_12price = float.Parse(jsonG65, CultureInfo.InvariantCulture); 
 		string jsonG66 = (string)(jsonDataConvert["GUNS"][0][12]["shoot_power_upward"]);
-		gun_12_up_force =  float.Parse(jsonG66);
+		gun_12_up_force =  float.Parse(jsonG66, CultureInfo.InvariantCulture);
 		string jsonG67 = (string)(jsonDataConvert["GUNS"][0][12]["shoot_power_forward"]);
-		gun_12_fw_force =  float.Parse(jsonG67);
+		gun_12_fw_force =  float.Parse(jsonG67, CultureInfo.InvariantCulture);
 		string jsonG68 = (string)(jsonDataConvert["GUNS"][0][12]["number_of_bullets"]);
 		gun_12bul_num = int.Parse(jsonG68);
 		string jsonG69 = (string)(jsonDataConvert["GUNS"][0][12]["gun_reload_speed_(smaller_number_equals_slower_reload)"]);
-		gun_12_reload_speed =  float.Parse(jsonG69);
+		gun_12_reload_speed =  float.Parse(jsonG69, CultureInfo.InvariantCulture);
 		// Gun 12 also carries the forces for the small rockets it spawns.
 		string jsonG70 = (string)(jsonDataConvert["GUNS"][0][12]["spawned_rocket_power_upward"]);
-		gun_small_rocket_12_up_force =  float.Parse(jsonG70);
+		gun_small_rocket_12_up_force =  float.Parse(jsonG70, CultureInfo.InvariantCulture);
 		string jsonG71 = (string)(jsonDataConvert["GUNS"][0][12]["spawned_rocket_power_forward"]);
-		gun_small_rocket_12_fw_force =  float.Parse(jsonG71);
+		gun_small_rocket_12_fw_force =  float.Parse(jsonG71, CultureInfo.InvariantCulture);
 		string jsonG72 = (string)(jsonDataConvert["GUNS"][0][12]["gun_amplification"]);
-		gun_12_amp =  float.Parse(jsonG72);
+		gun_12_amp =  float.Parse(jsonG72, CultureInfo.InvariantCulture);
 		
 		
 		
@@ -758,17 +759,17 @@ public partial class GameInfoController : MonoBehaviour {
 		gun_13descrEN = (string)(jsonDataConvert["GUNS"][0][13]["item_description_(in_shop)"]);
 		gun_13_shopper_face = (string)(jsonDataConvert["GUNS"][0][13]["shop_guys_face_(normal_happy_evil_worried_excited_cool)"]);
 		string jsonG73 = (string)(jsonDataConvert["GUNS"][0][13]["price"]);
-		gun_13price = float.Parse(jsonG73);
+		gun_13price = float.Parse(jsonG73, CultureInfo.InvariantCulture);
 		string jsonG74 = (string)(jsonDataConvert["GUNS"][0][13]["shoot_power_upward"]);
-		gun_13_up_force =  float.Parse(jsonG74);
+		gun_13_up_force =  float.Parse(jsonG74, CultureInfo.InvariantCulture);
 		string jsonG75 = (string)(jsonDataConvert["GUNS"][0][13]["shoot_power_forward"]);
-		gun_13_fw_force =  float.Parse(jsonG75);
+		gun_13_fw_force =  float.Parse(jsonG75, CultureInfo.InvariantCulture);
 		string jsonG76 = (string)(jsonDataConvert["GUNS"][0][13]["number_of_bullets"]);
 		gun_13bul_num = int.Parse(jsonG76);
 		string jsonG77 = (string)(jsonDataConvert["GUNS"][0][13]["gun_reload_speed_(smaller_number_equals_slower_reload)"]);
-		gun_13_reload_speed =  float.Parse(jsonG77);
+		gun_13_reload_speed =  float.Parse(jsonG77, CultureInfo.InvariantCulture);
 		string jsonG78 = (string)(jsonDataConvert["GUNS"][0][13]["gun_amplification"]);
-		gun_13_amp =  float.Parse(jsonG78);
+		gun_13_amp =  float.Parse(jsonG78, CultureInfo.InvariantCulture);
 		
 		
 		
@@ -782,13 +783,13 @@ public partial class GameInfoController : MonoBehaviour {
 		string jsonH1 = (string)(jsonDataConvert["GOODIES"][0][0]["price"]);
 		jetpack_1_price = int.Parse( jsonH1 );
 		string jsonH2 = (string)(jsonDataConvert["GOODIES"][0][0]["jetpack_power"]);
-		jetpack_1_power = float.Parse( jsonH2 );
+		jetpack_1_power = float.Parse( jsonH2, CultureInfo.InvariantCulture );
 		string jsonH3 = (string)(jsonDataConvert["GOODIES"][0][0]["jetpack_x_max_speed"]);
-		jetpack_1_x_max_speed = float.Parse( jsonH3 );
+		jetpack_1_x_max_speed = float.Parse( jsonH3, CultureInfo.InvariantCulture );
 		string jsonH4 = (string)(jsonDataConvert["GOODIES"][0][0]["jetpack_y_max_speed"]);
-		jetpack_1_y_max_speed = float.Parse( jsonH4 );
+		jetpack_1_y_max_speed = float.Parse( jsonH4, CultureInfo.InvariantCulture );
 		string jsonH5 = (string)(jsonDataConvert["GOODIES"][0][0]["time_active"]);
-		jetpack_1_time_active = float.Parse( jsonH5 );
+		jetpack_1_time_active = float.Parse( jsonH5, CultureInfo.InvariantCulture );
 		// Jetpacks, chestbombs and boosters carry a reuse count. The nuke reads none.
 		string jsonH6 = (string)(jsonDataConvert["GOODIES"][0][0]["number_of_available_reuses"]);
 		jetpack_1_number_of_reuses = int.Parse( jsonH6 );
@@ -800,13 +801,13 @@ public partial class GameInfoController : MonoBehaviour {
 		string jsonH7 = (string)(jsonDataConvert["GOODIES"][0][1]["price"]);
 		jetpack_2_price = int.Parse( jsonH7 );
 		string jsonH8 = (string)(jsonDataConvert["GOODIES"][0][1]["jetpack_power"]);
-		jetpack_2_power = float.Parse( jsonH8 );
+		jetpack_2_power = float.Parse( jsonH8, CultureInfo.InvariantCulture );
 		string jsonH9 = (string)(jsonDataConvert["GOODIES"][0][1]["jetpack_x_max_speed"]);
-		jetpack_2_x_max_speed = float.Parse( jsonH9 );
+		jetpack_2_x_max_speed = float.Parse( jsonH9, CultureInfo.InvariantCulture );
 		string jsonH10 = (string)(jsonDataConvert["GOODIES"][0][1]["jetpack_y_max_speed"]);
-		jetpack_2_y_max_speed = float.Parse( jsonH10 );
+		jetpack_2_y_max_speed = float.Parse( jsonH10, CultureInfo.InvariantCulture );
 		string jsonH11 = (string)(jsonDataConvert["GOODIES"][0][1]["time_active"]);
-		jetpack_2_time_active = float.Parse( jsonH11 );
+		jetpack_2_time_active = float.Parse( jsonH11, CultureInfo.InvariantCulture );
 		string jsonH12 = (string)(jsonDataConvert["GOODIES"][0][1]["number_of_available_reuses"]);
 		jetpack_2_number_of_reuses = int.Parse( jsonH12 );
 		
@@ -817,13 +818,13 @@ public partial class GameInfoController : MonoBehaviour {
 		string jsonH13 = (string)(jsonDataConvert["GOODIES"][0][2]["price"]);
 		jetpack_3_price = int.Parse( jsonH13 );
 		string jsonH14 = (string)(jsonDataConvert["GOODIES"][0][2]["jetpack_power"]);
-		jetpack_3_power = float.Parse( jsonH14 );
+		jetpack_3_power = float.Parse( jsonH14, CultureInfo.InvariantCulture );
 		string jsonH15 = (string)(jsonDataConvert["GOODIES"][0][2]["jetpack_x_max_speed"]);
-		jetpack_3_x_max_speed = float.Parse( jsonH15 );
+		jetpack_3_x_max_speed = float.Parse( jsonH15, CultureInfo.InvariantCulture );
 		string jsonH16 = (string)(jsonDataConvert["GOODIES"][0][2]["jetpack_y_max_speed"]);
-		jetpack_3_y_max_speed = float.Parse( jsonH16 );
+		jetpack_3_y_max_speed = float.Parse( jsonH16, CultureInfo.InvariantCulture );
 		string jsonH17 = (string)(jsonDataConvert["GOODIES"][0][2]["time_active"]);
-		jetpack_3_time_active = float.Parse( jsonH17 );
+		jetpack_3_time_active = float.Parse( jsonH17, CultureInfo.InvariantCulture );
 		string jsonH18 = (string)(jsonDataConvert["GOODIES"][0][2]["number_of_available_reuses"]);
 		jetpack_3_number_of_reuses = int.Parse( jsonH18 );
 		
@@ -835,13 +836,13 @@ public partial class GameInfoController : MonoBehaviour {
 		string jsonH19 = (string)(jsonDataConvert["GOODIES"][0][3]["price"]);
 		jetpack_4_price = int.Parse( jsonH19 );
 		string jsonH20 = (string)(jsonDataConvert["GOODIES"][0][3]["jetpack_power"]);
-		jetpack_4_power = float.Parse( jsonH20 );
+		jetpack_4_power = float.Parse( jsonH20, CultureInfo.InvariantCulture );
 		string jsonH21 = (string)(jsonDataConvert["GOODIES"][0][3]["jetpack_x_max_speed"]);
-		jetpack_4_x_max_speed = float.Parse( jsonH21 );
+		jetpack_4_x_max_speed = float.Parse( jsonH21, CultureInfo.InvariantCulture );
 		string jsonH22 = (string)(jsonDataConvert["GOODIES"][0][3]["jetpack_y_max_speed"]);
-		jetpack_4_y_max_speed = float.Parse( jsonH22 );
+		jetpack_4_y_max_speed = float.Parse( jsonH22, CultureInfo.InvariantCulture );
 		string jsonH23 = (string)(jsonDataConvert["GOODIES"][0][3]["time_active"]);
-		jetpack_4_time_active = float.Parse( jsonH23 );
+		jetpack_4_time_active = float.Parse( jsonH23, CultureInfo.InvariantCulture );
 		string jsonH24 = (string)(jsonDataConvert["GOODIES"][0][3]["number_of_available_reuses"]);
 		jetpack_4_number_of_reuses = int.Parse( jsonH24 );
 		
@@ -854,13 +855,13 @@ public partial class GameInfoController : MonoBehaviour {
 		string jsonH25 = (string)(jsonDataConvert["GOODIES"][0][4]["price"]);
 		jetpack_5_price = int.Parse( jsonH25 );
 		string jsonH26 = (string)(jsonDataConvert["GOODIES"][0][4]["jetpack_power"]);
-		jetpack_5_power = float.Parse( jsonH26 );
+		jetpack_5_power = float.Parse( jsonH26, CultureInfo.InvariantCulture );
 		string jsonH27 = (string)(jsonDataConvert["GOODIES"][0][4]["jetpack_x_max_speed"]);
-		jetpack_5_x_max_speed = float.Parse( jsonH27 );
+		jetpack_5_x_max_speed = float.Parse( jsonH27, CultureInfo.InvariantCulture );
 		string jsonH28 = (string)(jsonDataConvert["GOODIES"][0][4]["jetpack_y_max_speed"]);
-		jetpack_5_y_max_speed = float.Parse( jsonH28 );
+		jetpack_5_y_max_speed = float.Parse( jsonH28, CultureInfo.InvariantCulture );
 		string jsonH29 = (string)(jsonDataConvert["GOODIES"][0][4]["time_active"]);
-		jetpack_5_time_active = float.Parse( jsonH29 );
+		jetpack_5_time_active = float.Parse( jsonH29, CultureInfo.InvariantCulture );
 		string jsonH30 = (string)(jsonDataConvert["GOODIES"][0][4]["number_of_available_reuses"]);
 		jetpack_5_number_of_reuses = int.Parse( jsonH30 );
 		
@@ -873,9 +874,9 @@ public partial class GameInfoController : MonoBehaviour {
 		string jsonH31 = (string)(jsonDataConvert["GOODIES"][0][5]["price"]);
 		chestbomb_1_price = int.Parse( jsonH31 );
 		string jsonH32 = (string)(jsonDataConvert["GOODIES"][0][5]["upward_force_power"]);
-		chestbomb_1_up_power = float.Parse( jsonH32 );
+		chestbomb_1_up_power = float.Parse( jsonH32, CultureInfo.InvariantCulture );
 		string jsonH33 = (string)(jsonDataConvert["GOODIES"][0][5]["forward_force_power"]);
-		chestbomb_1_fw_power = float.Parse( jsonH33 );
+		chestbomb_1_fw_power = float.Parse( jsonH33, CultureInfo.InvariantCulture );
 		string jsonH34 = (string)(jsonDataConvert["GOODIES"][0][5]["number_of_available_reuses"]);
 		chestbomb_1_number_of_reuses = int.Parse( jsonH34 );
 		
@@ -886,9 +887,9 @@ public partial class GameInfoController : MonoBehaviour {
 		string jsonH35 = (string)(jsonDataConvert["GOODIES"][0][6]["price"]);
 		chestbomb_2_price = int.Parse( jsonH35 );
 		string jsonH36 = (string)(jsonDataConvert["GOODIES"][0][6]["upward_force_power"]);
-		chestbomb_2_up_power = float.Parse( jsonH36 );
+		chestbomb_2_up_power = float.Parse( jsonH36, CultureInfo.InvariantCulture );
 		string jsonH37 = (string)(jsonDataConvert["GOODIES"][0][6]["forward_force_power"]);
-		chestbomb_2_fw_power = float.Parse( jsonH37 );
+		chestbomb_2_fw_power = float.Parse( jsonH37, CultureInfo.InvariantCulture );
 		string jsonH38 = (string)(jsonDataConvert["GOODIES"][0][6]["number_of_available_reuses"]);
 		chestbomb_2_number_of_reuses = int.Parse( jsonH38 );
 		
@@ -900,9 +901,9 @@ public partial class GameInfoController : MonoBehaviour {
 		string jsonH39 = (string)(jsonDataConvert["GOODIES"][0][7]["price"]);
 		chestbomb_3_price = int.Parse( jsonH39 );
 		string jsonH40 = (string)(jsonDataConvert["GOODIES"][0][7]["upward_force_power"]);
-		chestbomb_3_up_power = float.Parse( jsonH40 );
+		chestbomb_3_up_power = float.Parse( jsonH40, CultureInfo.InvariantCulture );
 		string jsonH41 = (string)(jsonDataConvert["GOODIES"][0][7]["forward_force_power"]);
-		chestbomb_3_fw_power = float.Parse( jsonH41 );
+		chestbomb_3_fw_power = float.Parse( jsonH41, CultureInfo.InvariantCulture );
 		string jsonH42 = (string)(jsonDataConvert["GOODIES"][0][7]["number_of_available_reuses"]);
 		chestbomb_3_number_of_reuses = int.Parse( jsonH42 );
 		
@@ -913,9 +914,9 @@ public partial class GameInfoController : MonoBehaviour {
 		string jsonH43 = (string)(jsonDataConvert["GOODIES"][0][8]["price"]);
 		nuke_price = int.Parse( jsonH43 );
 		string jsonH44 = (string)(jsonDataConvert["GOODIES"][0][8]["upward_force_power"]);
-		nuke_up_power = float.Parse( jsonH44 );
+		nuke_up_power = float.Parse( jsonH44, CultureInfo.InvariantCulture );
 		string jsonH45 = (string)(jsonDataConvert["GOODIES"][0][8]["forward_force_power"]);
-		nuke_fw_power = float.Parse( jsonH45 );
+		nuke_fw_power = float.Parse( jsonH45, CultureInfo.InvariantCulture );
 		
 		
 		
@@ -928,7 +929,7 @@ public partial class GameInfoController : MonoBehaviour {
 		booster_1price = int.Parse( jsonH46 );
 		// Booster 1's generic "time_active" key is stored as its lightness time.
 		string jsonH47 = (string)(jsonDataConvert["GOODIES"][0][9]["time_active"]);
-		booster_1_lightness_active_time = float.Parse( jsonH47 );
+		booster_1_lightness_active_time = float.Parse( jsonH47, CultureInfo.InvariantCulture );
 		string jsonH48 = (string)(jsonDataConvert["GOODIES"][0][9]["number_of_available_reuses"]);
 		booster_1_reuses = int.Parse( jsonH48 );
 		
@@ -952,7 +953,7 @@ public partial class GameInfoController : MonoBehaviour {
 		booster_3price = int.Parse( jsonH51 );
 		// Booster 3 reads a shield timer and no reuse count.
 		string jsonH52 = (string)(jsonDataConvert["GOODIES"][0][11]["shield_active_timer"]);
-		booster_3_shield_active_time = float.Parse( jsonH52 );
+		booster_3_shield_active_time = float.Parse( jsonH52, CultureInfo.InvariantCulture );
 		
 			
 			
@@ -964,9 +965,9 @@ public partial class GameInfoController : MonoBehaviour {
 		// The value is stored as read. Whether it is a percent or a factor depends on where
 		// booster_4_buller_power_multiplier is used.
 		string jsonH54 = (string)(jsonDataConvert["GOODIES"][0][12]["bullet_power_percentage_increase"]);
-		booster_4_buller_power_multiplier = float.Parse( jsonH54 );
+		booster_4_buller_power_multiplier = float.Parse( jsonH54, CultureInfo.InvariantCulture );
 		string jsonH55 = (string)(jsonDataConvert["GOODIES"][0][12]["active_timer"]);
-		booster_4_active_time = float.Parse( jsonH55 );
+		booster_4_active_time = float.Parse( jsonH55, CultureInfo.InvariantCulture );
 		string jsonH56 = (string)(jsonDataConvert["GOODIES"][0][12]["number_of_available_reuses"]);
 		booster_4_reuses = int.Parse( jsonH56 );
 		
@@ -1015,7 +1016,7 @@ public partial class GameInfoController : MonoBehaviour {
 		
 		// Must be read before the price scaling below, which uses it.
 		string jsonS1 = (string)(jsonDataConvert["SHOP"][0][0]["prices_multiplier"]);
-		prices_multiplier =  float.Parse(jsonS1);
+		prices_multiplier =  float.Parse(jsonS1, CultureInfo.InvariantCulture);
 		
 		// Five shopkeeper entry lines. Each text_N pairs with the text_N face read just after it.
 		string jsonS2 = (string)(jsonDataConvert["SHOP"][0][1]["text_1"]);
@@ -1046,15 +1047,15 @@ public partial class GameInfoController : MonoBehaviour {
 		// Each background speed is stored by level number: forest is lvl 1, desert 2, city 3, snow
 		// 4 and jungle/lava 5.
 		string jsonP6 = (string)(jsonDataConvert["BACKGROUND_PARALLAXING_SPEEDS"][0][0]["forest_background_speed"]);
-		mountain_parallax_lvl_1 =  float.Parse(jsonP6);
+		mountain_parallax_lvl_1 =  float.Parse(jsonP6, CultureInfo.InvariantCulture);
 		string jsonP7 = (string)(jsonDataConvert["BACKGROUND_PARALLAXING_SPEEDS"][0][0]["desert_background_speed"]);
-		mountain_parallax_lvl_2 =  float.Parse(jsonP7);
+		mountain_parallax_lvl_2 =  float.Parse(jsonP7, CultureInfo.InvariantCulture);
 		string jsonP8 = (string)(jsonDataConvert["BACKGROUND_PARALLAXING_SPEEDS"][0][0]["city_background_speed"]);
-		mountain_parallax_lvl_3 =  float.Parse(jsonP8);
+		mountain_parallax_lvl_3 =  float.Parse(jsonP8, CultureInfo.InvariantCulture);
 		string jsonP9 = (string)(jsonDataConvert["BACKGROUND_PARALLAXING_SPEEDS"][0][0]["snow_level_background_speed"]);
-		mountain_parallax_lvl_4 =  float.Parse(jsonP9);
+		mountain_parallax_lvl_4 =  float.Parse(jsonP9, CultureInfo.InvariantCulture);
 		string jsonP10 = (string)(jsonDataConvert["BACKGROUND_PARALLAXING_SPEEDS"][0][0]["jungle_lava_level_background_speed"]);
-		mountain_parallax_lvl_5 =  float.Parse(jsonP10);
+		mountain_parallax_lvl_5 =  float.Parse(jsonP10, CultureInfo.InvariantCulture);
 		
 		// Scales every shop price by prices_multiplier and rounds up to a whole number. Example:
 		// 99 × 1.5 = 148.5 becomes 149. A multiplier of 1 leaves whole prices unchanged. Running

@@ -504,8 +504,9 @@ public partial class GameInfoController : MonoBehaviour
             Debug.Log("Loaded Save");
             BinaryFormatter bf = new BinaryFormatter();
             FileStream file = File.Open(Application.persistentDataPath + "/playerInfo.dat", FileMode.Open);
-            PlayerData playerData = (PlayerData)bf.Deserialize(file);
-            file.Close();
+            PlayerData playerData;
+            try { playerData = (PlayerData)bf.Deserialize(file); }
+            finally { file.Close(); }
 
             total_grinding_time = playerData.total_grinding_time;
             distanceRecord = playerData.distanceRecord;

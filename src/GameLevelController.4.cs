@@ -304,6 +304,7 @@ StartCoroutine("settingFireWeaker");
 // Restarting the routine by name means a second nuke begins a new 6 s window. Stopping the old
 // routine part-way leaves its collider and spawn flags as the new run sets them.
 StopCoroutine("Use_Nuke_Routine");
+StopCoroutine("setColorBackToWhite");
 StartCoroutine("Use_Nuke_Routine");
 
 }
@@ -350,7 +351,7 @@ cc.unitScriptRef.unitSpriteRenderer.color = new Color(0.2f, 0.2f, 0.2f, 1f);
 // These are the starting alphas that settingFireWeaker counts down from. They must match the
 // colours set just above, or the first fade step jumps.
 firecolorupdater_1 = 1f;
-firecolorupdater_2 = 0.2f;
+firecolorupdater_2 = 0.18f;
 
 
 cc.unitScriptRef.isOnFire = true;
@@ -364,7 +365,7 @@ StartCoroutine("settingFireWeaker");
 
 /// <summary>
 /// Burns the fire down once per frame. Both alphas fall by 0.35 per second, so the flame at 1.0
-/// lasts about 2.9 s and the glow at 0.2 reaches zero after about 0.6 s. The unit is held grey for
+/// lasts about 2.9 s and the glow at 0.18 reaches zero after about 0.5 s. The unit is held grey for
 /// the whole burn.
 /// </summary>
 IEnumerator settingFireWeaker(){

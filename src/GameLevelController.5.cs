@@ -220,7 +220,7 @@ public partial class GameLevelController : MonoBehaviour
             yield return new WaitForSeconds(0.2f);
             // Polls again every 0.2 s by starting a fresh copy until the activation condition
             // holds.
-            StartCoroutine(Shield_Time_Out());
+            StartCoroutine("Shield_Time_Out");
          }
       }
    }

@@ -89,7 +89,7 @@ public partial class GameLevelController : MonoBehaviour
     public IEnumerator Automatic_Cash_Collector()
     {
         //Show game over automatically
-        if (cc.gameOver || cc.unitScriptRef.dead && !cc.gameOverScriptRef.gameObject.activeSelf)
+        if ((cc.gameOver || cc.unitScriptRef.dead) && !cc.gameOverScriptRef.gameObject.activeSelf)
         {
             cc.Show_GameOver();
         }

@@ -791,7 +791,7 @@ public class GameOverWindowScript : MonoBehaviour
 		var width = Screen.width * 0.5f;
 		var height = Screen.height * 0.5f;
 		cc.cameramain.GetComponent<UnityStandardAssets.ImageEffects.Blur> ().enabled = true;
-		// Allocates a new render texture and Texture2D on every call.
+		// Allocates a new render texture, released after the read, and a Texture2D for the sprite.
 		RenderTexture rt = new RenderTexture((int)width, (int)height,24);
 		cc.cameramain.targetTexture = rt;
 		Texture2D screenShot = new Texture2D((int)width, (int)height,TextureFormat.RGB24, false);
@@ -801,6 +801,9 @@ public class GameOverWindowScript : MonoBehaviour
 		RenderTexture.active = rt;
 		screenShot.ReadPixels(new Rect(0, 0, (int)width, (int)height), 0, 0);
 		screenShot.Apply();
+		cc.cameramain.targetTexture = null;
+		RenderTexture.active = null;
+		Destroy(rt);
 		Sprite screenShotSprite = Sprite.Create( screenShot, new Rect(0, 0, (int)width, (int)height), new Vector2(0,0));
 		
 		this.freeze_panel .GetComponent<UnityEngine.UI.Image>().sprite = screenShotSprite;

@@ -85,6 +85,12 @@ public class HiResScreenShots : MonoBehaviour
 			// on every shot.
 			rt = new RenderTexture((int)resWidth, (int)resHeight, 24);
 			cameraToCapture.targetTexture = rt;
+			// The previous capture is no longer shown once this one replaces it.
+			if (screenShot != null)
+			{
+				Object.Destroy(screenShot);
+				Object.Destroy(newscreen);
+			}
 			screenShot = new Texture2D((int)resWidth, (int)resHeight, TextureFormat.RGB24, false);
 			cameraToCapture.Render();
 			// ReadPixels reads from the active RenderTexture, so rt must be active before the call
@@ -136,7 +142,7 @@ public class HiResScreenShots : MonoBehaviour
 			intentClass.GetStatic<string>("EXTRA_STREAM"),
 			uriObject
 		});
-		intentObject.Call<AndroidJavaObject>("setType", new object[1] { "image/jpeg" });
+		intentObject.Call<AndroidJavaObject>("setType", new object[1] { "image/png" });
 		AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
 		currentActivity.Call("startActivity", new object[1] { intentObject });

@@ -364,9 +364,12 @@ public class Social_Controller : MonoBehaviour
         {
             Social.ReportProgress("ACHIEVEMENT_ID_DISTANCE_5KM", 100f, (bool success) =>
             {
-                cc.playerShells += 50;
-                cc.Got_Distance_5km_Achiv = true;
-                cc.Save();
+                if (success == true && cc.Got_Distance_5km_Achiv == false)
+                {
+                    cc.playerShells += 50;
+                    cc.Got_Distance_5km_Achiv = true;
+                    cc.Save();
+                }
             });
         }
     }

@@ -108,13 +108,13 @@ public class Time_Controller : MonoBehaviour
         // -1 marks no day stored yet; the day is recorded without clearing the record.
         if(GameInfoController.control.remember_current_date == -1)
         {
-            GameInfoController.control.remember_current_date = System.DateTime.Now.Day;
+            GameInfoController.control.remember_current_date = (int)System.DateTime.Now.ToOADate();
             GameInfoController.control.Save();
         }
-        else if(GameInfoController.control.remember_current_date != System.DateTime.Now.Day)
+        else if(GameInfoController.control.remember_current_date != (int)System.DateTime.Now.ToOADate())
         {
             GameInfoController.control.distanceRecord_daily = 0f;
-            GameInfoController.control.remember_current_date = System.DateTime.Now.Day;
+            GameInfoController.control.remember_current_date = (int)System.DateTime.Now.ToOADate();
             GameInfoController.control.Save();
         }
     }

@@ -592,7 +592,7 @@ public class UnitScript: MonoBehaviour {
 							rememberYVelocity = rb.velocity.y;
 
 							rb.velocity = new Vector2 (0f, 0f);
-							transform.position = new Vector3(0f, transform.position.y, transform.position.z);
+							transform.position = new Vector3(transform.position.x - cc.skipLevelAt, transform.position.y, transform.position.z);
 							rb.AddForce (new Vector2 ((rememberXVelocity * 4f), (rememberYVelocity * 4f)), ForceMode2D.Impulse);
 
 
@@ -614,8 +614,8 @@ public class UnitScript: MonoBehaviour {
 
 				// moving CONTROL
 				if (controlling && allowedToControl && !dead && !cc.gameOver && doing_shoot_tutorial_so_dont_move_character == false && rocketActivated == false) {
-					// Steering without a jetpack moves the transform directly by how much the aim
-					// direction changed since the previous step. It adds no force.
+					// Steering without a jetpack moves the transform directly along the aim
+					// direction (previousDir2 stays zero) on every step. It adds no force.
 					dir2 = ((Vector2)transform.position - (Vector2)mousePos).normalized;
 
 					moveForce = ((dir2 - previousDir2) * unitControlStrength) * 0.001f;

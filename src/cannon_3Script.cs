@@ -198,8 +198,8 @@ public class cannon_3Script : MonoBehaviour
 
     void MouseUp(Vector3 pos)
     {
-        // hasShot makes sure the release fires only once.
-        if (hasShot != true && allowed_to_shoot)
+        // hasShot makes sure the release fires only once; nothing fires before delayStart hangs the unit.
+        if (hasShot != true && allowed_to_shoot && unitjoint != null)
         {
             if (GameInfoController.control.music_activated)
                 GameInfoController.control.Set_Music();

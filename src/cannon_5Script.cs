@@ -124,8 +124,8 @@ public class cannon_5Script : MonoBehaviour {
         topstring.sortingLayerName = "unit";
         bottomstring.sortingLayerName = "unit";
 
-        topstring.sortingLayerID = -10;
-        bottomstring.sortingLayerID = -10;
+        topstring.sortingOrder = -10;
+        bottomstring.sortingOrder = -10;
 
         hasShot = false;
 
@@ -261,7 +261,7 @@ public class cannon_5Script : MonoBehaviour {
     }
     void MouseUp(Vector3 pos)
     {
-        if (!hasShot && allowed_to_shoot)
+        if (!hasShot && allowed_to_shoot && unitjoint != null)
         {
             powerBar.GetComponent<Animator>().enabled = false;
 

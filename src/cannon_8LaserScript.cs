@@ -7,8 +7,8 @@ public class cannon_8LaserScript : MonoBehaviour {
  _lr = GetComponent<LineRenderer>();
  turretend = GetComponent<CannonScript>().turretEnd.transform;
 _lr.sortingLayerName = "unit";
-// The numeric ID is assigned after the name and replaces the layer the name just selected.
-_lr.sortingLayerID = -1;
+// Drawn just below the unit within its layer.
+_lr.sortingOrder = -1;
  StartCoroutine(Deleter());//Calling the 'Deleter' IEnumerator
  _lr.enabled = true;
  }

@@ -26,7 +26,10 @@ public class enemy_3Script : MonoBehaviour {
             }
 
 
-            // This reads unit even when it is null, unlike the null check above.
+            // Without a unit there is no distance to act on.
+            if (unit == null) {
+                return;
+            }
             dist = Vector2.Distance(unit.transform.position, gameObject.transform.position);
             
             //if it's too far away

@@ -43,7 +43,7 @@ public class enemy_9Script : MonoBehaviour
 
         // At very high speed (over 1500) the collider is enlarged so fast players do not pass
         // through between frames.
-        if (GameInfoController.control.unitScriptRef.rb.velocity.magnitude > 1500f) {
+        if (GameInfoController.control.unitScriptRef != null && GameInfoController.control.unitScriptRef.rb.velocity.magnitude > 1500f) {
             col.radius = 6f;
         }
     }

@@ -800,7 +800,7 @@ public partial class GameLevelController : MonoBehaviour {
 
 
             cc.unitScriptRef.unitSprites[2] = Resources.Load<Sprite>("units/unit_15/hurt_3");
-            cc.unitScriptRef.unitSprites[3] = Resources.Load<Sprite>("units/unit_15/hurt_1");
+            cc.unitScriptRef.unitSprites[3] = Resources.Load<Sprite>("units/unit_15/hurt_4");
             cc.unitScriptRef.bloodyUnitSprite = Resources.Load<Sprite>("units/unit_15/bloody");
             cc.unitScriptRef.unitSpriteRenderer.gameObject.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("units/unit_15/unit_15_survive_anim");
 

@@ -217,8 +217,12 @@ public class Issue12_SettingsSoundSceneryTests
 		Assert.Equal(540, frozen.height);
 		Assert.False(cc.cameramain.enabled);
 		Assert.False(cc.cameramain.GetComponent<UnityStandardAssets.ImageEffects.Blur>().enabled);
+		// The capture's render texture is let go: the camera draws to the screen again once re-enabled.
+		Assert.Null(cc.cameramain.targetTexture);
+		Assert.Null(RenderTexture.active);
 		HiResScreenShots shots = cc.GUIScriptRef.GetComponent<HiResScreenShots>();
-		Assert.Equal(576, shots.myScreenShot.GetComponent<Image>().sprite.texture.width);
+		Sprite preview = shots.myScreenShot.GetComponent<Image>().sprite;
+		Assert.Equal(576, preview.texture.width);
 		string png = Path.Combine(dir, "SUPER_TOSS_THE_TURTLE.png");
 		Assert.False(File.Exists(png));
 
@@ -230,6 +234,8 @@ public class Issue12_SettingsSoundSceneryTests
 		Assert.Equal(1920, (bytes[16] << 24) | (bytes[17] << 16) | (bytes[18] << 8) | bytes[19]);
 		Assert.Equal(1080, (bytes[20] << 24) | (bytes[21] << 16) | (bytes[22] << 8) | bytes[23]);
 		Assert.Equal(1920, shots.myScreenShot.GetComponent<Image>().sprite.texture.width);
+		// The replaced preview and its texture are released.
+		Assert.True(preview == null && preview.texture == null);
 		Assert.Contains("android.net.Uri.parse(file://" + png + ")", AndroidJavaObject.Calls);
 		Assert.Contains(AndroidJavaObject.Calls, c => c.EndsWith(".startActivity(android.content.Intent)") || c.Contains("startActivity"));
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using LitJson;
 using UnityEngine;
@@ -16,14 +17,25 @@ public class Issue4_TuningTests
 		throw new Exception("no section " + section);
 	}
 
-	static float Num(JsonData entry, string key) { return float.Parse((string)entry[key], System.Globalization.CultureInfo.InvariantCulture); }
+	static float Num(JsonData entry, string key) { return float.Parse((string)entry[key], CultureInfo.InvariantCulture); }
 
 	[Fact]
 	public void Start_up_accepts_the_shipped_file_and_uses_its_values()
 	{
 		JsonData file = JsonMapper.ToObject(File.ReadAllText(Shipped));
 
-		GameInfoController cc = Game.Start(Directory.CreateTempSubdirectory().FullName, 1, SystemLanguage.English);
+		// On a device whose locale writes decimals with a comma, the file's dotted decimals still read the same.
+		CultureInfo device = CultureInfo.CurrentCulture;
+		CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+		comma.NumberFormat.NumberDecimalSeparator = ",";
+		comma.NumberFormat.NumberGroupSeparator = ".";
+		GameInfoController cc;
+		try
+		{
+			CultureInfo.CurrentCulture = comma;
+			cc = Game.Start(Directory.CreateTempSubdirectory().FullName, 1, SystemLanguage.English);
+		}
+		finally { CultureInfo.CurrentCulture = device; }
 
 		Assert.True(cc.AuthorisedJson);
 		Assert.True(Game.Ready);
@@ -36,6 +48,10 @@ public class Issue4_TuningTests
 		float multiplier = Num(Entry(file, "SHOP", 0), "prices_multiplier");
 		Assert.Equal(Mathf.CeilToInt(Num(Entry(file, "GUNS", 1), "price") * multiplier), cc.gun_1price);
 		Assert.Equal(Num(Entry(file, "IMPORTANT_GAME_PLAY_VALUES", 1), "control_strength"), cc.control_strength);
+		Assert.Equal(Num(Entry(file, "IMPORTANT_GAME_PLAY_VALUES", 3), "time_scale"), cc.gameTimeScale);
+		// Each spawn table ends with its empty band, after the whole band of its last enemy.
+		Assert.Equal(cc.e_28_start_offset + cc.e_28_possibility + cc.emptyness_possibility, cc.spawnMax);
+		Assert.Equal(cc.e_34_start_offset + cc.e_34_possibility + cc.air_emptyness_possibility, cc.remember_spawnMaxAir);
 		Assert.Empty(EngineHost.Exceptions);
 	}
 

@@ -143,6 +143,9 @@ public class Issue6_LaunchersTests : IDisposable
 			Assert.True(lr.enabled && launcher.GetComponent<cannon_8LaserScript>().enabled);
 			Assert.Equal(end.position, lr.GetPosition(0));
 			Assert.Equal(cc.unit.transform.position, lr.GetPosition(1));
+			// It is drawn on the character's layer, just below it.
+			Assert.Equal("unit", lr.sortingLayerName);
+			Assert.Equal(-1, lr.sortingOrder);
 		}
 
 		Assert.True(Game.RunUntilGameOver(120f));

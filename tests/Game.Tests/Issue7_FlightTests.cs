@@ -335,8 +335,11 @@ public class Issue7_FlightTests
 		GameObject near = Place(prefab, "enemy_3", us.transform.position + new Vector3(3f, 3f, 0f));
 		near.GetComponent<enemy_3Script>().unit = us.gameObject;
 		near.GetComponent<SpringJoint2D>().connectedBody = us.rb;
+		// One given no character holds its tongue out and waits.
+		GameObject idle = Place(prefab, "enemy_3", us.transform.position + new Vector3(10f, 0f, 0f));
 
 		Game.Step();
+		Assert.True(idle.GetComponent<enemy_3Script>().enabled && idle.GetComponent<LineRenderer>().enabled);
 		Assert.False(far.GetComponent<enemy_3Script>().enabled);
 		Assert.False(far.GetComponent<SpringJoint2D>().enabled);
 		Assert.True(Until(() => cc.gameOver, 3f), "never eaten");

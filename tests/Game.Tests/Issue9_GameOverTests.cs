@@ -50,7 +50,10 @@ public class Issue9_GameOverTests
 
 	static void AwayFor(double hours) { PlayerPrefs.SetString("lastSavedDate", DateTime.Now.AddHours(-hours).ToBinary().ToString()); }
 
-	static int OtherDay() { return DateTime.Now.Day % 28 + 1; }
+	static int Today() { return (int)DateTime.Now.ToOADate(); }
+
+	// A month ago: another date, mostly with the same day of the month.
+	static int OtherDay() { return (int)DateTime.Now.AddMonths(-1).ToOADate(); }
 
 	// ---- one test per job ----
 
@@ -182,7 +185,7 @@ public class Issue9_GameOverTests
 		Assert.Equal("+25", Message(cc).shells_reward_num.text);
 		Assert.Equal(0f, cc.distanceRecord_daily);
 		Assert.Equal(record, cc.distanceRecord);
-		Assert.Equal(DateTime.Now.Day, cc.remember_current_date);
+		Assert.Equal(Today(), cc.remember_current_date);
 		Assert.Empty(EngineHost.Exceptions);
 	}
 
@@ -404,10 +407,10 @@ public class Issue9_GameOverTests
 	{
 		GameInfoController cc = Fresh();
 		cc.distanceRecord_daily = 300f;
-		cc.remember_current_date = stored == -1 ? -1 : stored == 0 ? DateTime.Now.Day : OtherDay();
+		cc.remember_current_date = stored == -1 ? -1 : stored == 0 ? Today() : OtherDay();
 		EngineHost.SendToAll("OnApplicationPause", false);
 
 		Assert.Equal(dailyAfter, cc.distanceRecord_daily);
-		Assert.Equal(DateTime.Now.Day, cc.remember_current_date);
+		Assert.Equal(Today(), cc.remember_current_date);
 	}
 }

@@ -1,4 +1,4 @@
-// Issue 7, flight and enemies: spawning, each enemy's reaction, pickups, clean-up, camera, ground and stall.
+// Flight and enemies: spawning, each enemy's reaction, pickups, clean-up, camera, ground and stall.
 // Each test starts a fresh game through play/'s builder on its own data folder, fires the cannon as a player does,
 // and puts an enemy (the prefab the game loaded, named as the spawner names it) in the character's path, so that
 // the physics stand-in makes them meet. Velocities are checked against the bounce rules with the character's mass.
@@ -10,11 +10,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class Issue7_FlightTests
+public class FlightTests
 {
 	GameInfoController cc;
 	UnitScript us;
-	Issue7_Probe probe;
+	FlightProbe probe;
 
 	// ---- the way in ----
 
@@ -34,7 +34,7 @@ public class Issue7_FlightTests
 		RectTransform bar = cc.cannonRef.GetComponent<CannonScript>().powerBarMaskStrengthRef;
 		Game.Launch(fullPower ? () => bar.rect.height > 98f : null);
 		us = cc.unitScriptRef;
-		probe = us.gameObject.AddComponent<Issue7_Probe>();
+		probe = us.gameObject.AddComponent<FlightProbe>();
 		Game.Step();
 	}
 
@@ -68,7 +68,7 @@ public class Issue7_FlightTests
 	// Plays on for `seconds` of real play time with nobody touching the screen.
 	static void Wait(float seconds) { Until(() => false, seconds); }
 
-	Issue7_Probe.Hit Met(string name, float seconds = 2f)
+	FlightProbe.Hit Met(string name, float seconds = 2f)
 	{
 		Assert.True(Until(() => probe.hits.Exists(h => h.name == name), seconds), name + " was never met");
 		return probe.hits.Find(h => h.name == name);
@@ -100,10 +100,10 @@ public class Issue7_FlightTests
 		}, typeof(Enemy_12Script), typeof(Animator), typeof(AudioSource));
 	}
 
-	// ================= the jobs =================
+	// ================= what happens in flight =================
 
 	[Fact]
-	public void Job1_the_spawner_puts_enemies_and_pickups_ahead_and_clean_up_removes_what_falls_behind()
+	public void The_spawner_puts_enemies_and_pickups_ahead_and_clean_up_removes_what_falls_behind()
 	{
 		Launch(null, true); // a long flight, played as the start's player plays
 		GameLevelController glc = cc.GameLevelControllerScriptRef;
@@ -145,11 +145,11 @@ public class Issue7_FlightTests
 	}
 
 	[Fact]
-	public void Job2_a_goomba_bounces_the_character_by_its_tuned_bounce_and_counts_the_hit()
+	public void A_goomba_bounces_the_character_by_its_tuned_bounce_and_counts_the_hit()
 	{
 		Launch();
 		GameObject goomba = Place(1, Ahead(0.05f));
-		Issue7_Probe.Hit hit = Met("enemy_1");
+		FlightProbe.Hit hit = Met("enemy_1");
 
 		Near(Bounce(hit.before, cc.e_1bounc_fw, cc.e_1bounc_up), hit.after);
 		Assert.Equal(1, cc.number_of_times_hit_goomba);
@@ -160,11 +160,11 @@ public class Issue7_FlightTests
 	}
 
 	[Fact]
-	public void Job3_a_bomb_blows_the_character_up_with_the_bombs_bonus_and_greys_it()
+	public void A_bomb_blows_the_character_up_with_the_bombs_bonus_and_greys_it()
 	{
 		Launch(p => p.bombs_bonus_bounce = 1.6f);
 		Place(2, Ahead(0.05f));
-		Issue7_Probe.Hit hit = Met("enemy_2");
+		FlightProbe.Hit hit = Met("enemy_2");
 
 		float b = cc.bombs_bonus_bounce;
 		Vector2 plain = Bounce(hit.before, cc.e_2bounc_fw, cc.e_2bounc_up);
@@ -179,7 +179,7 @@ public class Issue7_FlightTests
 	}
 
 	[Fact]
-	public void Job4_ground_spikes_end_the_run_bloody()
+	public void Ground_spikes_end_the_run_bloody()
 	{
 		Launch();
 		Assert.True(Until(() => us.rb.velocity.y < 0f && us.transform.position.y < 3f, 3f));
@@ -198,7 +198,7 @@ public class Issue7_FlightTests
 	}
 
 	[Fact]
-	public void Job5_breakables_pay_and_show_the_cash_they_give()
+	public void Breakables_pay_and_show_the_cash_they_give()
 	{
 		Launch();
 		// The square guy met at his body's lower corner (touching his teeth too, but not under his saw) pays once;
@@ -213,7 +213,7 @@ public class Issue7_FlightTests
 		int icons = UnityEngine.Object.FindObjectsOfType<plus_cash>().Length;
 		Game.Step();
 		Place(29, Ahead(0.05f));
-		Issue7_Probe.Hit hit = Met("enemy_29");
+		FlightProbe.Hit hit = Met("enemy_29");
 		Assert.Equal(200, cc.cashBagsCollected);
 		Assert.Contains(52, cc.list_of_hit_items);
 		// The meteorite speeds the character forward (0.9 of 4x |vx|) and keeps its vertical speed as it was.
@@ -222,15 +222,15 @@ public class Issue7_FlightTests
 		Assert.Empty(EngineHost.Exceptions);
 	}
 
-	// ---- job 6: the captors, each holding the character its own way ----
+	// ---- the captors, each holding the character its own way ----
 
 	[Fact]
-	public void Job6_the_eagle_carries_the_character_then_throws_it_forward()
+	public void The_eagle_carries_the_character_then_throws_it_forward()
 	{
 		Launch();
 		Lift(40f); // the eagle keeps to 35 and above
 		GameObject eagle = Place(6, Ahead(0.05f));
-		Issue7_Probe.Hit hit = Met("enemy_6");
+		FlightProbe.Hit hit = Met("enemy_6");
 
 		Game.Step();
 		Assert.Same(eagle.transform, us.transform.parent);
@@ -238,7 +238,7 @@ public class Issue7_FlightTests
 		Assert.Same(eagle, cc.cameraFollowRef.objectToFollow);
 		Assert.True(Until(() => us.transform.parent == null, 4f), "never released");
 		// Thrown on with 4x its forward speed at the catch and 250 up, as one impulse on the mass.
-		Issue7_Probe.Hit thrown = probe.pushes[probe.pushes.Count - 1];
+		FlightProbe.Hit thrown = probe.pushes[probe.pushes.Count - 1];
 		Near(new Vector2(hit.after.x * 4f, thrown.before.y * Mass + 250f) * (1f / Mass), thrown.after);
 		Assert.True(us.allowedToControl && us.GetComponent<CircleCollider2D>().enabled);
 		Assert.Same(us.gameObject, cc.cameraFollowRef.objectToFollow);
@@ -246,12 +246,12 @@ public class Issue7_FlightTests
 	}
 
 	[Fact]
-	public void Job6_the_ufo_takes_the_character_along_while_taps_fill_its_bar_then_drops_it()
+	public void The_ufo_takes_the_character_along_while_taps_fill_its_bar_then_drops_it()
 	{
 		Launch();
 		Lift(45f); // the UFO keeps to 40 and above
 		GameObject ufo = Place(16, Ahead(0.05f));
-		Issue7_Probe.Hit hit = Met("enemy_16");
+		FlightProbe.Hit hit = Met("enemy_16");
 		Enemy_16Script s = ufo.GetComponent<Enemy_16Script>();
 		RectTransform bar = s.barMoveIMG.GetComponent<RectTransform>();
 
@@ -276,7 +276,7 @@ public class Issue7_FlightTests
 	}
 
 	[Fact]
-	public void Job6_the_whale_swallows_the_character_and_a_tap_shoots_it_out_by_its_bar()
+	public void The_whale_swallows_the_character_and_a_tap_shoots_it_out_by_its_bar()
 	{
 		Launch();
 		float vx = us.rb.velocity.x; // no force acts on it in flight
@@ -304,7 +304,7 @@ public class Issue7_FlightTests
 	}
 
 	[Fact]
-	public void Job6_the_whale_spits_out_a_character_nobody_taps_for_at_the_end_of_its_clip()
+	public void The_whale_spits_out_a_character_nobody_taps_for_at_the_end_of_its_clip()
 	{
 		Launch();
 		Place(24, Ahead(0.05f));
@@ -318,7 +318,7 @@ public class Issue7_FlightTests
 	}
 
 	[Fact]
-	public void Job6_the_tongue_reels_the_character_into_the_mouth_and_lets_go_of_one_too_far()
+	public void The_tongue_reels_the_character_into_the_mouth_and_lets_go_of_one_too_far()
 	{
 		Launch();
 		GameObject prefab = Make.Prefab("enemy_3", e =>
@@ -351,7 +351,7 @@ public class Issue7_FlightTests
 	}
 
 	[Fact]
-	public void Job6_kogu_vanishes_then_punches_and_kicks_the_character_and_leaves()
+	public void Kogu_vanishes_then_punches_and_kicks_the_character_and_leaves()
 	{
 		Launch();
 		GameObject kogu = Place(26, Ahead(0.05f));
@@ -359,10 +359,10 @@ public class Issue7_FlightTests
 		cc.GameLevelControllerScriptRef.koguSpawned = true; // as its spawner left it
 
 		Assert.True(Until(() => probe.pushes.Count >= 1, 3f), "no punch");
-		Issue7_Probe.Hit punch = probe.pushes[0];
+		FlightProbe.Hit punch = probe.pushes[0];
 		Near(Bounce(punch.before, cc.e_26punch_strength_forward, cc.e_26punch_strength_downward), punch.after);
 		Assert.True(Until(() => probe.pushes.Count >= 2, 4f), "no kick");
-		Issue7_Probe.Hit kick = probe.pushes[1];
+		FlightProbe.Hit kick = probe.pushes[1];
 		Near(new Vector2(cc.e_26kick_strength_forward + Mathf.Abs(kick.before.x) * 4f, cc.e_26kick_strength_downward * 4f) * (1f / Mass), kick.after);
 		Assert.False(cc.allowed_to_spawn_enemies);
 		Assert.True(Until(() => kogu == null, 4f));
@@ -372,11 +372,11 @@ public class Issue7_FlightTests
 	}
 
 	[Fact]
-	public void Job6_the_dog_zone_pushes_the_character_up_while_it_stays_inside()
+	public void The_dog_zone_pushes_the_character_up_while_it_stays_inside()
 	{
 		Launch();
 		Place(13, Ahead(0.05f));
-		Issue7_Probe.Hit hit = Met("enemy_13");
+		FlightProbe.Hit hit = Met("enemy_13");
 		Near(hit.before, hit.after); // no bounce at the entry
 		Assert.Contains(43, cc.list_of_hit_items);
 		Assert.True(Until(() => probe.exits.Contains("enemy_13"), 2f));
@@ -386,12 +386,12 @@ public class Issue7_FlightTests
 	}
 
 	[Fact]
-	public void Job6_the_plane_slams_the_character_down_and_stops_above_it()
+	public void The_plane_slams_the_character_down_and_stops_above_it()
 	{
 		Launch();
 		// The plane flies faster than the character: it comes from behind.
 		GameObject plane = Place(8, us.transform.position + new Vector3(-2f, 0.2f, 0f));
-		Issue7_Probe.Hit hit = Met("enemy_8");
+		FlightProbe.Hit hit = Met("enemy_8");
 
 		Near(new Vector2(hit.before.x, -Mathf.Abs(hit.before.y)), hit.after);
 		Assert.False(plane.GetComponent<enemy_8Script>().enabled);
@@ -401,7 +401,7 @@ public class Issue7_FlightTests
 	}
 
 	[Fact]
-	public void Job6_the_saw_traps_a_character_under_it_and_the_bite_ends_the_run()
+	public void The_saw_traps_a_character_under_it_and_the_bite_ends_the_run()
 	{
 		Launch();
 		// Low, under the saw: between its corners and below them.
@@ -422,7 +422,7 @@ public class Issue7_FlightTests
 		Assert.Empty(EngineHost.Exceptions);
 	}
 
-	// ---- job 7: pickups ----
+	// ---- pickups ----
 
 	// The pickup the bag became (randomizeItem's roll, set to the item's band) gives what it shows when met.
 	[Theory]
@@ -430,7 +430,7 @@ public class Issue7_FlightTests
 	[InlineData(3)] // coin
 	[InlineData(4)] // shell
 	[InlineData(1)] // bullets
-	public void Job7_a_pickup_gives_the_item_randomizeItem_chose(int item)
+	public void A_pickup_gives_the_item_randomizeItem_chose(int item)
 	{
 		Launch();
 		int start = item == 3 ? cc.cash_small_start_offset : item == 2 ? cc.cash_big_start_offset : item == 1 ? cc.bullets_start_offset : cc.shells_start_offset;
@@ -463,11 +463,11 @@ public class Issue7_FlightTests
 	}
 
 	[Fact]
-	public void Job8_the_ground_bounces_the_camera_follows_with_its_zoom_and_a_stall_ends_the_run()
+	public void The_ground_bounces_the_camera_follows_with_its_zoom_and_a_stall_ends_the_run()
 	{
 		Launch();
 		Assert.True(Until(() => probe.grounds.Count > 0, 3f));
-		Issue7_Probe.Hit g = probe.grounds[0];
+		FlightProbe.Hit g = probe.grounds[0];
 		// x keeps 0.6 of 4x its signed speed (a shallow landing), y 0.65 of 4x |vy|, as one impulse on the mass.
 		Near(new Vector2(g.before.x * 4f * 0.6f, Mathf.Abs(g.before.y) * 4f * 0.65f) * (1f / Mass), g.after);
 
@@ -579,7 +579,7 @@ public class Issue7_FlightTests
 		}
 		else e = Place(n, Ahead(0.05f));
 		if (n == 27) { fw = "e_1bounc_fw"; up = "e_1bounc_up"; }
-		Issue7_Probe.Hit hit = Met(name);
+		FlightProbe.Hit hit = Met(name);
 
 		float gb = cc.goomba_bonus_bounce, bb = cc.bombs_bonus_bounce, fire = onFire ? 1.1f : 1f;
 		float ax = Mathf.Abs(hit.before.x) * 4f, ay = Mathf.Abs(hit.before.y) * 4f;
@@ -612,7 +612,7 @@ public class Issue7_FlightTests
 			int count = probe.hits.Count;
 			Place(15, Ahead(0.03f));
 			Assert.True(Until(() => probe.hits.Count > count, 2f), "potato " + i + " was never met");
-			Issue7_Probe.Hit hit = probe.hits[probe.hits.Count - 1];
+			FlightProbe.Hit hit = probe.hits[probe.hits.Count - 1];
 			if (cc.list_of_hit_items[cc.list_of_hit_items.Count - 1] == 48)
 			{
 				rare = true;
@@ -658,7 +658,7 @@ public class Issue7_FlightTests
 
 		// The tank drives faster than the character: its wheels come up from behind.
 		Place(n, n == 28 ? us.transform.position + new Vector3(0f, -0.5f, 0f) : Ahead(0.02f));
-		Issue7_Probe.Hit hit = Met("enemy_" + n);
+		FlightProbe.Hit hit = Met("enemy_" + n);
 		if (dies)
 		{
 			Assert.True(Until(() => cc.gameOver, 3f), "still alive");
@@ -692,7 +692,7 @@ public class Issue7_FlightTests
 		GameObject rock = Place(25, Ahead(0.15f));
 		Game.Step(); // its Start rolls a type; this one is of the type under test
 		rock.GetComponent<Enemy_25Script>().randomiser = type;
-		Issue7_Probe.Hit hit = Met("enemy_25");
+		FlightProbe.Hit hit = Met("enemy_25");
 
 		Assert.Equal(pay, cc.cashBagsCollected);
 		Assert.Equal(hitId, cc.list_of_hit_items[cc.list_of_hit_items.Count - 1]);
@@ -752,7 +752,7 @@ public class Issue7_FlightTests
 		Lift(1f);
 		us.rb.velocity = new Vector2(vx, vy);
 		Assert.True(Until(() => probe.grounds.Count > 0, 2f));
-		Issue7_Probe.Hit g = probe.grounds[0];
+		FlightProbe.Hit g = probe.grounds[0];
 		Near(new Vector2(g.before.x * 4f * keepX, Mathf.Abs(g.before.y) * 4f * 0.65f) * (1f / Mass), g.after);
 		Assert.Equal(0.464f, us.transform.position.y, 3);
 		Assert.Empty(EngineHost.Exceptions);
@@ -789,7 +789,7 @@ public class Issue7_FlightTests
 // step's displacement over the step) and just after the game's handler ran. For each ground bounce (in the
 // character's Update) and each push a script's coroutine gives (between Update and LateUpdate): the velocity before
 // and after.
-public class Issue7_Probe : MonoBehaviour
+public class FlightProbe : MonoBehaviour
 {
 	public class Hit { public string name; public Vector2 before, after; public Vector3 at; }
 	public List<Hit> hits = new List<Hit>();

@@ -4,8 +4,8 @@ using UnityEngine.Audio;
 using UnityEngine.UI;
 using Xunit;
 
-// Issue 10: the launcher shop and the character shop, opened from the game-over window through the fades.
-public class Issue10_ShopTests
+// The launcher shop and the character shop, opened from the game-over window through the fades.
+public class ShopTests
 {
 	// Carousel positions (play/Menus.cs lays the buttons out in the purchase chain): 0 cannon 6 (free, equipped at
 	// first), 1 slingshot, 2 cannon 4, 3 bow, ... 9 cannon 8.
@@ -51,7 +51,7 @@ public class Issue10_ShopTests
 	}
 
 	[Fact]
-	public void Job1_browsing_shows_each_launcher_translated_greys_locked_ones_snaps_and_marks_the_equipped_one()
+	public void Browsing_shows_each_launcher_translated_greys_locked_ones_snaps_and_marks_the_equipped_one()
 	{
 		GameInfoController cc = StartAtGameOver(SystemLanguage.French);
 		cc.boughtCannon[4] = true; // the slingshot bought and equipped on an earlier visit
@@ -79,7 +79,7 @@ public class Issue10_ShopTests
 	}
 
 	[Fact]
-	public void Job2_buying_and_equipping_from_the_game_over_window_then_the_next_run_launches_with_it()
+	public void Buying_and_equipping_from_the_game_over_window_then_the_next_run_launches_with_it()
 	{
 		GameInfoController cc = StartAtGameOver(SystemLanguage.English);
 		cc.playerGold += 10000;
@@ -116,7 +116,7 @@ public class Issue10_ShopTests
 	}
 
 	[Fact]
-	public void Job3_the_shopper_guys_face_follows_the_item_and_the_locked_window_hides_its_first_button_under_100000_gold()
+	public void The_shopper_guys_face_follows_the_item_and_the_locked_window_hides_its_first_button_under_100000_gold()
 	{
 		GameInfoController cc = StartAtGameOver(SystemLanguage.English);
 		cc.playerGold = 50000;
@@ -148,7 +148,7 @@ public class Issue10_ShopTests
 	}
 
 	[Fact]
-	public void Job4_the_bow_explanation_shows_once_pauses_the_game_and_ok_resumes_and_remembers_it()
+	public void The_bow_explanation_shows_once_pauses_the_game_and_ok_resumes_and_remembers_it()
 	{
 		GameInfoController cc = Game.Start(Directory.CreateTempSubdirectory().FullName, 1, SystemLanguage.English);
 		cc.boughtCannon[2] = true;
@@ -184,7 +184,7 @@ public class Issue10_ShopTests
 	}
 
 	[Fact]
-	public void Job5_both_shops_open_and_close_through_the_fades_back_to_a_playable_game()
+	public void Both_shops_open_and_close_through_the_fades_back_to_a_playable_game()
 	{
 		GameInfoController cc = StartAtGameOver(SystemLanguage.English);
 		int errors = EngineHost.Exceptions.Count;

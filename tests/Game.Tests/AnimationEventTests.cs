@@ -1,11 +1,11 @@
-// Issue 7, animation events: the start runs the events of the clips the scripts play (play/AnimationEvents.cs), so the
+// Animation events: the start runs the events of the clips the scripts play (play/AnimationEvents.cs), so the
 // saw's bite ends a run and a collected pickup goes back to the pool.
 using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class Issue7_AnimationEventTests
+public class AnimationEventTests
 {
 	GameInfoController cc;
 	UnitScript us;

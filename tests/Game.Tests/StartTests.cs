@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class Issue3_StartTests
+public class StartTests
 {
     [Fact]
     public void A_run_goes_from_start_up_through_launch_and_flight_to_a_paid_and_saved_game_over()

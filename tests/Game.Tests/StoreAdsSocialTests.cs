@@ -8,7 +8,7 @@ using UnityEngine.Advertisements;
 using Xunit;
 
 // Purchases, rewarded ads, leaderboards and achievements, analytics and the rate-us pop-up (issue 11).
-public class Issue11_StoreAdsSocialTests
+public class StoreAdsSocialTests
 {
     // A fresh scene with the outside services reset: billing unpaid, no ad ready, nobody signed in yet.
     static GameInfoController Fresh(int seed)

@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class Issue5_LanguageTests
+public class LanguageTests
 {
 	// Opens the settings panel and its language menu as the player's buttons do.
 	static Settings OpenLanguageMenu(GameInfoController cc)

@@ -3,9 +3,9 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Issue 6: every launcher the shop sells fires the character. Each test saves the launcher in the player's save,
+// Every launcher the shop sells fires the character. Each test saves the launcher in the player's save,
 // starts the game again from that save (as the game does), and fires it with the player's touches.
-public class Issue6_LaunchersTests : IDisposable
+public class LaunchersTests : IDisposable
 {
 	public void Dispose() { Game.Log = null; }
 
@@ -109,7 +109,7 @@ public class Issue6_LaunchersTests : IDisposable
 		Assert.True((expected - actual).magnitude <= tolerance, "expected " + expected + " got " + actual);
 	}
 
-	// ---- job 1: the standard cannons and cannon 10 ----
+	// ---- the standard cannons and cannon 10 ----
 
 	[Theory]
 	[InlineData(0)] [InlineData(1)] [InlineData(3)] [InlineData(5)] [InlineData(7)] [InlineData(8)] [InlineData(9)]
@@ -153,7 +153,7 @@ public class Issue6_LaunchersTests : IDisposable
 		Assert.Empty(EngineHost.Exceptions);
 	}
 
-	// ---- job 2: the bow, the giant slingshot and the ballista ----
+	// ---- the bow, the giant slingshot and the ballista ----
 
 	[Theory]
 	[InlineData(2)] [InlineData(4)] [InlineData(6)]
@@ -234,7 +234,7 @@ public class Issue6_LaunchersTests : IDisposable
 		Assert.Empty(EngineHost.Exceptions);
 	}
 
-	// ---- job 3: the spare cannon met in flight ----
+	// ---- the spare cannon met in flight ----
 
 	// The ground roll of the enemy spawner picks only the spare cannon (enemy_11) until one appears.
 	static void SpawnOnlySpareCannons(GameInfoController cc)
@@ -290,7 +290,7 @@ public class Issue6_LaunchersTests : IDisposable
 		Assert.Empty(EngineHost.Exceptions);
 	}
 
-	// ---- job 4: launchers left far behind are removed ----
+	// ---- launchers left far behind are removed ----
 
 	[Fact]
 	public void Launchers_far_behind_the_character_are_removed()

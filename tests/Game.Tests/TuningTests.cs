@@ -5,7 +5,7 @@ using LitJson;
 using UnityEngine;
 using Xunit;
 
-public class Issue4_TuningTests
+public class TuningTests
 {
 	static readonly string Shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "info_load_file.json");
 

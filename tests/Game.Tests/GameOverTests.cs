@@ -4,9 +4,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Issue 9: the game-over window and its rewards, records, the cash booster, presents, the daily reset and the
+// The game-over window and its rewards, records, the cash booster, presents, the daily reset and the
 // return present, restart.
-public class Issue9_GameOverTests
+public class GameOverTests
 {
 	static GameInfoController Fresh() { return Game.Start(Directory.CreateTempSubdirectory().FullName, 1, SystemLanguage.English); }
 
@@ -55,10 +55,10 @@ public class Issue9_GameOverTests
 	// A month ago: another date, mostly with the same day of the month.
 	static int OtherDay() { return (int)DateTime.Now.AddMonths(-1).ToOADate(); }
 
-	// ---- one test per job ----
+	// ---- the game over as the player meets it ----
 
 	[Fact]
-	public void Job1_game_over_window_pays_the_rewards_records_the_statistics_and_uploads_the_score()
+	public void Game_over_window_pays_the_rewards_records_the_statistics_and_uploads_the_score()
 	{
 		Social.ResetForTest();
 		GameInfoController cc = Fresh();
@@ -91,7 +91,7 @@ public class Issue9_GameOverTests
 	}
 
 	[Fact]
-	public void Job2_a_run_beyond_the_records_becomes_the_records_and_the_markers_show_them_next_run()
+	public void A_run_beyond_the_records_becomes_the_records_and_the_markers_show_them_next_run()
 	{
 		GameInfoController cc = Fresh();
 		Game.Launch();
@@ -109,7 +109,7 @@ public class Issue9_GameOverTests
 	}
 
 	[Fact]
-	public void Job3_a_bought_cash_booster_starts_at_launch_adds_its_share_and_shows_the_expired_window()
+	public void A_bought_cash_booster_starts_at_launch_adds_its_share_and_shows_the_expired_window()
 	{
 		GameInfoController cc = Fresh();
 		// What buying a 5-second, +67% booster leaves behind (the row shows the share that is paid, cut to whole dollars).
@@ -142,7 +142,7 @@ public class Issue9_GameOverTests
 	}
 
 	[Fact]
-	public void Job4_after_enough_play_a_present_of_25_shells_shows_at_game_over_and_the_player_closes_it()
+	public void After_enough_play_a_present_of_25_shells_shows_at_game_over_and_the_player_closes_it()
 	{
 		GameInfoController cc = Fresh();
 		cc.total_grinding_time = 11;
@@ -166,7 +166,7 @@ public class Issue9_GameOverTests
 	}
 
 	[Fact]
-	public void Job5_after_a_night_away_the_resume_gives_the_return_present_and_clears_the_daily_record()
+	public void After_a_night_away_the_resume_gives_the_return_present_and_clears_the_daily_record()
 	{
 		GameInfoController cc = Fresh();
 		Game.Launch();
@@ -190,7 +190,7 @@ public class Issue9_GameOverTests
 	}
 
 	[Fact]
-	public void Job6_play_again_fades_with_a_hint_reloads_the_scene_and_the_next_run_keeps_the_progress()
+	public void Play_again_fades_with_a_hint_reloads_the_scene_and_the_next_run_keeps_the_progress()
 	{
 		GameInfoController cc = Fresh();
 		Game.Launch();

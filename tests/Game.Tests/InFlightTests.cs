@@ -1,4 +1,4 @@
-// Issue 8: in flight — the gun, steering, goodies used from the HUD slots, and the flight tutorials.
+// In flight — the gun, steering, goodies used from the HUD slots, and the flight tutorials.
 using System;
 using System.IO;
 using System.Linq;
@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class Issue8_InFlightTests
+public class InFlightTests
 {
 	const float Mass = 4f; // the character's body (play/Prefabs.cs)
 	static readonly Color Grey = new Color(1f, 1f, 1f, 0.3f);
@@ -50,10 +50,10 @@ public class Issue8_InFlightTests
 		Assert.True(Math.Abs(expected - actual) < 0.01f + Math.Abs(expected) * 1e-4f, what + ": expected " + expected + ", got " + actual);
 	}
 
-	// Job 1: a tap on the character in flight fires the gun: one bullet faded, the recoil throws it up, the gun
+	// A tap on the character in flight fires the gun: one bullet faded, the recoil throws it up, the gun
 	// sound; every bullet gone, the empty-clip sound; a bullets pickup loads one again.
 	[Fact]
-	public void Job1_Gun_TapFiresRecoilsEmptiesAndAPickupReloads()
+	public void Gun_TapFiresRecoilsEmptiesAndAPickupReloads()
 	{
 		GameInfoController cc = Begin(null);
 		UnitScript us = Fly(0.6f);
@@ -88,10 +88,10 @@ public class Issue8_InFlightTests
 		Assert.Empty(EngineHost.Exceptions);
 	}
 
-	// Job 2: holding a finger draws the aim line to it and nudges the character toward it each physics step;
+	// Holding a finger draws the aim line to it and nudges the character toward it each physics step;
 	// letting go hides the line. With a jetpack burning, the character flies toward the finger and faces it.
 	[Fact]
-	public void Job2_Steering_HoldDrawsTheLineNudgesAndTheJetpackFliesToTheFinger()
+	public void Steering_HoldDrawsTheLineNudgesAndTheJetpackFliesToTheFinger()
 	{
 		GameInfoController cc = Begin(c => c.goodie1BTNSelected = 10);
 		UnitScript us = Fly(0.4f);
@@ -134,7 +134,7 @@ public class Issue8_InFlightTests
 		Assert.Empty(EngineHost.Exceptions);
 	}
 
-	// Job 3: each goodie, pressed in its HUD slot in flight, does what its routine does and takes one life.
+	// Each goodie, pressed in its HUD slot in flight, does what its routine does and takes one life.
 	// Each row fills the four slots (jetpack, chest bomb, nuke, booster; -1 = empty) and presses them in turn.
 	[Theory]
 	[InlineData(0, 11, 5, 1)]
@@ -142,7 +142,7 @@ public class Issue8_InFlightTests
 	[InlineData(8, 13, -1, 6)]
 	[InlineData(9, -1, -1, 3)]
 	[InlineData(10, -1, -1, 2)]
-	public void Job3_Goodies_EachSlotUsesItsGoodieAndALife(int jet, int bomb, int nuke, int booster)
+	public void Goodies_EachSlotUsesItsGoodieAndALife(int jet, int bomb, int nuke, int booster)
 	{
 		GameInfoController cc = Begin(c =>
 		{
@@ -244,10 +244,10 @@ public class Issue8_InFlightTests
 		Assert.Empty(EngineHost.Exceptions);
 	}
 
-	// Job 4: the first-shoot tutorial stops the falling character and asks for a tap on it; that shot ends it and
+	// The first-shoot tutorial stops the falling character and asks for a tap on it; that shot ends it and
 	// starts the moving tutorial, which a tap outside ends; both are remembered in the save.
 	[Fact]
-	public void Job4_Tutorials_ShowEndAndAreRemembered()
+	public void Tutorials_ShowEndAndAreRemembered()
 	{
 		string data = Directory.CreateTempSubdirectory().FullName;
 		GameInfoController cc = Game.Start(data, 1, SystemLanguage.English);

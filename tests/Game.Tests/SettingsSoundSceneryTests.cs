@@ -5,8 +5,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Issue 12: the settings panel, sound, screenshot and share, scenery, the developer modes and RemoveDuplicates.
-public class Issue12_SettingsSoundSceneryTests
+// The settings panel, sound, screenshot and share, scenery, the developer modes and RemoveDuplicates.
+public class SettingsSoundSceneryTests
 {
 	static string NewDir() { return Directory.CreateTempSubdirectory().FullName; }
 

@@ -79,7 +79,7 @@ public class UnitScript: MonoBehaviour {
 		// Without authorisation the unit is frozen, made kinematic and every control flag is
 		// cleared. It is then hidden half a second later, so no run starts.
 		if (cc.AuthorisedJson == true) {
-			base.StartCoroutine(Initialization());
+			StartCoroutine(Initialization());
 		}
 		else {
 			rb = GetComponent<Rigidbody2D>();
@@ -479,9 +479,9 @@ public class UnitScript: MonoBehaviour {
 							cc.automatic_jetpack_testing == false &&
 							cc.automatic_cash_collecting == false
 						) {
-							if (((Input.GetTouch (0).phase == TouchPhase.Began))) {
+							if (Input.GetTouch (0).phase == TouchPhase.Began) {
 								MouseDown (Input.GetTouch (0).position);
-							} else if (((Input.GetTouch (0).phase == TouchPhase.Moved) || (Input.GetTouch (0).phase == TouchPhase.Stationary))) {
+							} else if ((Input.GetTouch (0).phase == TouchPhase.Moved) || (Input.GetTouch (0).phase == TouchPhase.Stationary)) {
 								MouseHold (Input.GetTouch (0).position);
 							} else if ((Input.GetTouch (0).phase == TouchPhase.Ended) ||
 							          lr.enabled == true) {
@@ -1125,7 +1125,7 @@ public class UnitScript: MonoBehaviour {
 
 				col.transform.parent.parent.GetComponent<enemy_8Script> ().enabled = false;
 
-				GameInfoController.control.GameLevelControllerScriptRef.StartCoroutine (cc.GameLevelControllerScriptRef.SlowMoHit(true, (Vector2)col.transform.parent.parent.transform.position));
+				GameInfoController.control.GameLevelControllerScriptRef.StartCoroutine (cc.GameLevelControllerScriptRef.SlowMoHit(true, col.transform.parent.parent.transform.position));
 
 				col.transform.GetComponent<BoxCollider2D> ().enabled = false;
 
@@ -1185,14 +1185,14 @@ public class UnitScript: MonoBehaviour {
 					col.GetComponent<CircleCollider2D> ().enabled = false;
 					GetComponent<CircleCollider2D> ().enabled = false;
 
-					Vector2 dir2 = (col.transform.position - base.transform.position).normalized;
+					Vector2 dir2 = (col.transform.position - transform.position).normalized;
 					// Atan2 gives the direction to the spike, and the -270 offset turns the
 					// sprite's up axis to face it.
 					float angle = Mathf.Atan2 (dir2.y, dir2.x) * Mathf.Rad2Deg - 270;
-					base.transform.rotation = Quaternion.AngleAxis (angle, Vector3.forward);
+					transform.rotation = Quaternion.AngleAxis (angle, Vector3.forward);
 
 
-					base.transform.position = col.transform.position;
+					transform.position = col.transform.position;
 
 					unitSpriteRenderer.transform.localPosition = new Vector2 (0f, 0.3f);
 				
@@ -1229,7 +1229,7 @@ public class UnitScript: MonoBehaviour {
 					// The trap only applies to a dynamic unit. If it is already kinematic, for
 					// example already caught, the branch exits.
 					if (rb.isKinematic == false) {
-						base.transform.parent = col.transform;
+						transform.parent = col.transform;
 					
 						// Below x speed 100 the unit keeps its local x under the saw. Faster hits
 						// centre it at x = 0.
@@ -1683,7 +1683,7 @@ public class UnitScript: MonoBehaviour {
 
 				// Fire is lit after a tiny delay, so it starts after this hit's own fire handling
 				// rather than inside it.
-				base.StartCoroutine (delayStartFire(0.0006f));
+				StartCoroutine (delayStartFire(0.0006f));
 
 				Social_Controller.control.Banana_Achiv ();
 
@@ -1804,7 +1804,7 @@ public class UnitScript: MonoBehaviour {
 
 			case "enemy_22": // sun guy
 
-				cc.GameLevelControllerScriptRef.StartCoroutine (cc.GameLevelControllerScriptRef.SlowMoHit(true, (Vector2)col.transform.parent.parent.transform.position));
+				cc.GameLevelControllerScriptRef.StartCoroutine (cc.GameLevelControllerScriptRef.SlowMoHit(true, col.transform.parent.parent.transform.position));
 
 				col.transform.GetComponent<CircleCollider2D> ().enabled = false;
 
@@ -2283,16 +2283,16 @@ public class UnitScript: MonoBehaviour {
 				// Parents the dead unit to the falling enemy's sprite. When the hit was fast or
 				// the collider was enlarged, the unit is aimed at its centre and placed at a fixed
 				// offset on it.
-				base.transform.SetParent (col.gameObject.GetComponent<Enemy_34Script> ().sprite.transform);
+				transform.SetParent (col.gameObject.GetComponent<Enemy_34Script> ().sprite.transform);
 
 				if (rb.velocity.magnitude > 160f || GetComponent<CircleCollider2D> ().radius >= 0.75f) {
 
-					Vector2 dir2 = (Vector2)(col.transform.position - base.transform.position).normalized;
+					Vector2 dir2 = (col.transform.position - transform.position).normalized;
 					float angle = Mathf.Atan2 (dir2.y, dir2.x) * Mathf.Rad2Deg - 270;
-					base.transform.rotation = Quaternion.AngleAxis (angle, Vector3.forward);
+					transform.rotation = Quaternion.AngleAxis (angle, Vector3.forward);
 
 					unitSpriteRenderer.transform.localPosition = new Vector2 (0f, 0.97f);
-					base.transform.localPosition = new Vector2 (1.61f, -0.3f);
+					transform.localPosition = new Vector2 (1.61f, -0.3f);
 				}
 
 				rb.isKinematic = true;
@@ -2808,7 +2808,7 @@ public class UnitScript: MonoBehaviour {
 			if (cc.gameOver == false) {
 				// The unit is lifted 0.1 above the line so it does not register the ground again
 				// in the next frame.
-				base.gameObject.transform.position = new Vector3 (transform.position.x, _groundPosFix + 0.1f, transform.position.z);
+				gameObject.transform.position = new Vector3 (transform.position.x, _groundPosFix + 0.1f, transform.position.z);
 
 				if (rememberYVelocity > 5f) {
 					float x_multiplier = 0.6f;
@@ -2827,7 +2827,7 @@ public class UnitScript: MonoBehaviour {
 
 				}
 			} else {
-				base.gameObject.transform.position = new Vector3 (transform.position.x, _groundPosFix, transform.position.z);
+				gameObject.transform.position = new Vector3 (transform.position.x, _groundPosFix, transform.position.z);
 			}
 		}
 
@@ -3058,7 +3058,7 @@ public class UnitScript: MonoBehaviour {
 	/// </summary>
 	public void Add_Plus_Cash_Icon(int which_icon_to_show, Vector2 pos) {
 		GameObject plus_cash_o = (GameObject)Instantiate (plus_cash_gui, 
-			(Vector3)pos,
+			pos,
 			Quaternion.identity);
 
 		if (which_icon_to_show == 50) {

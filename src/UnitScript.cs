@@ -1219,12 +1219,12 @@ public class UnitScript: MonoBehaviour {
 
 			case "enemy_10": // saw
 
-				Enemy_10Script refifltmp = col.transform.parent.parent.gameObject.GetComponent<Enemy_10Script>();
+				Enemy_10Script sawScript = col.transform.parent.parent.gameObject.GetComponent<Enemy_10Script>();
 				// A hit inside the saw's span (between the two corner x values and below the left
 				// corner's y) traps the unit. Any other hit smashes the block for 100 cash.
-				if (transform.position.x > refifltmp.left_corner_pos.position.x && 
-					transform.position.y < refifltmp.left_corner_pos.position.y && 
-					transform.position.x < refifltmp.right_corner_pos.position.x) {
+				if (transform.position.x > sawScript.left_corner_pos.position.x && 
+					transform.position.y < sawScript.left_corner_pos.position.y && 
+					transform.position.x < sawScript.right_corner_pos.position.x) {
 
 					// The trap only applies to a dynamic unit. If it is already kinematic, for
 					// example already caught, the branch exits.
@@ -1503,9 +1503,9 @@ public class UnitScript: MonoBehaviour {
 
 				// Int range 0..24. Values 0..22 (23 of 25, 92%) give the normal bounce, and 23..24
 				// (8%) give the rare special bounce with its own hit id 48.
-				int rare_bonus_enabled = Random.Range(0, 25);
+				int rare_bonus_roll = Random.Range(0, 25);
 
-				if (rare_bonus_enabled < 23) {
+				if (rare_bonus_roll < 23) {
 					col.transform.parent.parent.GetComponent<Animator> ().enabled = true;
 					col.transform.parent.parent.GetComponent<Animator> ().Play ("enemy_15Animation", -1, 0f);
 					col.transform.parent.parent.GetComponent<Animator> ().speed = 1f;
@@ -2241,14 +2241,14 @@ public class UnitScript: MonoBehaviour {
 				Play_Hit_Animation ();
 				ChangeRandomHitSprite ();
 
-				float a = Mathf.Abs (rb.velocity.x);
-				float b = Mathf.Abs (rb.velocity.y);
+				float speedX = Mathf.Abs (rb.velocity.x);
+				float speedY = Mathf.Abs (rb.velocity.y);
 
 
 				rb.velocity = new Vector2 (0f, 0f);
 
-				rb.AddForce (new Vector2 (80 + (a * 4f),
-					80 + (b * 4f))
+				rb.AddForce (new Vector2 (80 + (speedX * 4f),
+					80 + (speedY * 4f))
 					, ForceMode2D.Impulse);
 
 				col.gameObject.GetComponent<Enemy_34Script> ().col [0].enabled = false;
@@ -2661,17 +2661,17 @@ public class UnitScript: MonoBehaviour {
 
 			// SETTING THE REMAINING BULLETS COUNTER
 
-			int wh = 0;
+			int fadedBulletCount = 0;
 			for (int i = 0; i < cc.bulletSpritesListRef.Count; i++) {
 				if (cc.bulletSpritesListRef [i].GetComponent<Image> ().color == new Color (1f, 1f, 1f, 0.3f)) {
-					wh++;
+					fadedBulletCount++;
 				}
 			}
 
 			// Rebuilt as faded count + 1 so Shoot's Count - counter points at the last loaded
 			// sprite. For example, with 5 sprites and 2 faded, the counter is 3 and the next shot
 			// uses index 2.
-			remainingBulletCounter = wh + 1;
+			remainingBulletCounter = fadedBulletCount + 1;
 
 
 		} else if (cc.selectedGun == 8 || cc.selectedGun == 10 || cc.selectedGun == 5 || cc.selectedGun == 1 || cc.selectedGun == 2) {
@@ -2694,14 +2694,14 @@ public class UnitScript: MonoBehaviour {
 
 			// SETTING THE REMAINING BULLETS COUNTER
 
-			int wh = 0;
+			int fadedBulletCount = 0;
 			for (int i = 0; i < cc.bulletSpritesListRef.Count; i++) {
 				if (cc.bulletSpritesListRef [i].GetComponent<Image> ().color == new Color (1f, 1f, 1f, 0.3f)) {
-					wh++;
+					fadedBulletCount++;
 				}
 			}
 
-			remainingBulletCounter = wh + 1;
+			remainingBulletCounter = fadedBulletCount + 1;
 
 
 		} else {
@@ -2725,14 +2725,14 @@ public class UnitScript: MonoBehaviour {
 
 			// SETTING THE REMAINING BULLETS COUNTER
 
-			int wh = 0;
+			int fadedBulletCount = 0;
 			for (int i = 0; i < cc.bulletSpritesListRef.Count; i++) {
 				if (cc.bulletSpritesListRef [i].GetComponent<Image> ().color == new Color (1f, 1f, 1f, 0.3f)) {
-					wh++;
+					fadedBulletCount++;
 				}
 			}
 
-			remainingBulletCounter = wh + 1;
+			remainingBulletCounter = fadedBulletCount + 1;
 
 		}
 	}

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
-using System;
 using UnityEngine.UI;
 using GameAnalyticsSDK;
 using TMPro;
@@ -174,7 +172,7 @@ public class GameOverWindowScript : MonoBehaviour
 						// than 180 seconds of total play, an unused free booster, no running
 						// booster, and no earlier reminder. The translation-testing flag forces it
 						// on. The flag is saved at once so a crash cannot show it again.
-						if (((cc.total_grinding_time > 180 && cc.has_1_free_cash_boost == true && cc.cash_booster_remaining_time < 0f && cc.has_said_to_get_your_free_cash_booster == false) || cc.always_show_various_windows_for_translation_testing)) {
+						if ((cc.total_grinding_time > 180 && cc.has_1_free_cash_boost == true && cc.cash_booster_remaining_time < 0f && cc.has_said_to_get_your_free_cash_booster == false) || cc.always_show_various_windows_for_translation_testing) {
 								activate_your_free_cash_boost_txt.transform.parent.gameObject.SetActive (true);
 								activate_your_free_cash_boost_txt.text = GameInfoController.TranslateWord (GameInfoController.Word.get_your_free_cash_booster);
 								cc.has_said_to_get_your_free_cash_booster = true;
@@ -245,8 +243,8 @@ public class GameOverWindowScript : MonoBehaviour
 								// Random.Range with ints excludes the upper bound, so this yields
 								// 1 to 9. The test below passes for 4 to 9, which is 6 chances in
 								// 9.
-								int randomnums123 = UnityEngine.Random.Range (1, 10);
-								if (randomnums123 > 3) {
+								int randomNum = UnityEngine.Random.Range (1, 10);
+								if (randomNum > 3) {
 										
 										
 										FindWindow.sr.sprite = FindWindow.goomba_2;
@@ -278,9 +276,9 @@ public class GameOverWindowScript : MonoBehaviour
 			    || cc.distanceRecord >= 10000f && cc.how_many_times_has_asked_to_review_game >= 1 && cc.how_many_times_has_asked_to_review_game < 2) {
 								// Yields 0 to 99. The test below passes for 91 to 99, which is 9
 								// chances in 100 per game over.
-								int randomnums123 = UnityEngine.Random.Range (0, 100);
+								int randomNum = UnityEngine.Random.Range (0, 100);
 				
-								if (randomnums123 > 90) {
+								if (randomNum > 90) {
 					
 									FindWindow.Show_Present_And_Review_Game ();
 									cc.how_many_times_has_asked_to_review_game ++;
@@ -806,7 +804,7 @@ public class GameOverWindowScript : MonoBehaviour
 		Destroy(rt);
 		Sprite screenShotSprite = Sprite.Create( screenShot, new Rect(0, 0, (int)width, (int)height), new Vector2(0,0));
 		
-		this.freeze_panel .GetComponent<UnityEngine.UI.Image>().sprite = screenShotSprite;
+		freeze_panel.GetComponent<UnityEngine.UI.Image>().sprite = screenShotSprite;
 		cc.cameramain.GetComponent<UnityStandardAssets.ImageEffects.Blur> ().enabled = false;
 		// The main camera stays off until a shop opens and re-enables the remembered camera.
 		cc.cameramain.enabled = false;

@@ -221,16 +221,16 @@ public partial class GameLevelController : MonoBehaviour
         //Analytics
 
         //Note it kind of fails pretty bad at calculating time when pausing app or switching windows because its using realtimeSinceStartup! so it has the App Startup play time which wont change unless you start up the game again
-        float temp = Time.realtimeSinceStartup;
+        float sessionSeconds = Time.realtimeSinceStartup;
         // Rounds session seconds to the nearest 30 before reporting, e.g. 437s / 30 = 14.57,
         // rounded to 15, times 30 = 450s, reported as "7:30".
-        temp /= 30f;
-        temp = Mathf.RoundToInt(temp);
-        temp *= 30f;
+        sessionSeconds /= 30f;
+        sessionSeconds = Mathf.RoundToInt(sessionSeconds);
+        sessionSeconds *= 30f;
 
         // The casts to int matter: on a float, % and / would give fractional minutes and seconds
         // in the formatted string.
-        GameAnalytics.NewDesignEvent("Quit game: Current session play time: " + string.Format("{0}:{1:00}", (int)temp / 60, (int)temp % 60)); 
+        GameAnalytics.NewDesignEvent("Quit game: Current session play time: " + string.Format("{0}:{1:00}", (int)sessionSeconds / 60, (int)sessionSeconds % 60)); 
 
         // An id not listed below leaves the string empty, so the event is still sent with an empty
         // gun name.

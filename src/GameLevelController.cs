@@ -147,7 +147,7 @@ public partial class GameLevelController: MonoBehaviour {
 
 		if (cc.number_of_nukes_owned > 0) {
 
-			(cc.GUIScriptRef.nuke_anim).GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite> ("sprites/bgitems/nuke_bg");
+			cc.GUIScriptRef.nuke_anim.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite> ("sprites/bgitems/nuke_bg");
 		}
 
 
@@ -187,8 +187,8 @@ public partial class GameLevelController: MonoBehaviour {
 
 		// The explosion, the unit and the game over window are each brought up once and removed
 		// again here, so their first activation happens before play rather than mid-run.
-		GameObject obj00 = Instantiate (cc.unitScriptRef.explosionFab, Camera.main.transform.position, Quaternion.identity) as GameObject;
-		Destroy (obj00, 0.01f);
+		GameObject explosion = Instantiate (cc.unitScriptRef.explosionFab, Camera.main.transform.position, Quaternion.identity) as GameObject;
+		Destroy (explosion, 0.01f);
 
 		// Cannons 2, 4 and 6 skip the unit toggle.
 		if (cc.cannonSelected != 2 && cc.cannonSelected != 4 && cc.cannonSelected != 6) {
@@ -538,14 +538,14 @@ public partial class GameLevelController: MonoBehaviour {
 	}
 
 	private void CreateCashBagPool(){
-		GameObject temp = Resources.Load<GameObject> ("enemies/enemy_7/enemy_7");
+		GameObject cashBagPrefab = Resources.Load<GameObject> ("enemies/enemy_7/enemy_7");
 		// At most four cash bags can be on screen; when all are active a pickup roll is skipped.
 		int pool_length = 4;
 		enemy_7 = new GameObject[pool_length];
 
 		for (int i = 0; i < pool_length; i++) {
 			// Bags start at x = -200, outside the play area, and are reused instead of destroyed.
-			enemy_7 [i] = Instantiate(temp, new Vector2(-200,0), Quaternion.identity);
+			enemy_7 [i] = Instantiate(cashBagPrefab, new Vector2(-200,0), Quaternion.identity);
 			enemy_7 [i].transform.SetParent (cc.pools.transform);
 			enemy_7 [i].name = "enemy_7";
 		}

@@ -279,8 +279,7 @@ if(cc.unitScriptRef.unitSpriteRenderer.color != Color.white){
 
 // At 60 fps, Time.deltaTime * 4 is about 0.067, so roughly 6.7% of the remaining gap to white is
 // closed every 0.01 s wait.
-Color lerpedColor = Color.Lerp(cc.unitScriptRef.unitSpriteRenderer.color, Color.white, Time.deltaTime * 4f);    
-cc.unitScriptRef.unitSpriteRenderer.color = lerpedColor;
+cc.unitScriptRef.unitSpriteRenderer.color = Color.Lerp(cc.unitScriptRef.unitSpriteRenderer.color, Color.white, Time.deltaTime * 4f);
 
 
 StartCoroutine("setColorBackToWhite");
@@ -326,8 +325,7 @@ for(int i=0; i<500; i++){
 
 // Time.deltaTime * 0.5 is about 0.008 per step at 60 fps. After 500 steps the tint is close to
 // white but may not equal it exactly.
-Color lerpedcolor = Color.Lerp(cc.unitScriptRef.unitSpriteRenderer.color, Color.white, Time.deltaTime * 0.5f);
-cc.unitScriptRef.unitSpriteRenderer.color = lerpedcolor;
+cc.unitScriptRef.unitSpriteRenderer.color = Color.Lerp(cc.unitScriptRef.unitSpriteRenderer.color, Color.white, Time.deltaTime * 0.5f);
 
 yield return new WaitForSeconds(0.01f);
 }
@@ -517,8 +515,7 @@ yield return new WaitForSeconds(0.01f);
         cc.unitScriptRef.rb.velocity = new Vector2(cc.unitScriptRef.rb.velocity.x, -2.8f);
         // Spin and tilt ease toward zero only while the clamp is active, so a capped fall levels
         // the unit out.
-        float lerp_ang_vel = Mathf.Lerp(cc.unitScriptRef.rb.angularVelocity, 0, Time.deltaTime * 6);
-        cc.unitScriptRef.rb.angularVelocity = lerp_ang_vel;
+        cc.unitScriptRef.rb.angularVelocity = Mathf.Lerp(cc.unitScriptRef.rb.angularVelocity, 0, Time.deltaTime * 6);
         cc.unit.transform.rotation = Quaternion.Lerp(cc.unit.transform.rotation, Quaternion.Euler(0f, 0f, 0f), (Time.deltaTime * 6f));
     }
 

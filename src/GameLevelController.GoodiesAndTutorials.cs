@@ -253,8 +253,7 @@ public partial class GameLevelController : MonoBehaviour
    public static Vector4 hexColor(float r, float g, float b, float a)
    {
       // Maps 0–255 channels to 0–1. For example, (255, 128, 0, 255) becomes (1, 0.502, 0, 1).
-      Vector4 c = new Vector4(r / 255, g / 255, b / 255, a / 255);
-      return c;
+      return new Vector4(r / 255, g / 255, b / 255, a / 255);
    }
 
 

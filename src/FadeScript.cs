@@ -41,8 +41,7 @@ public class FadeScript : MonoBehaviour {
 	/// 1, ~0.502, 0, 1.
 	/// </summary>
 	public static Vector4 hexColor(float r, float g, float b, float a){ 
-		Vector4 c = new Vector4(r/255f,g/255f,b/255f,a/255f);
-		return c;
+		return new Vector4(r/255f,g/255f,b/255f,a/255f);
 	}
 
 	// Use this for initialization
@@ -96,7 +95,7 @@ public class FadeScript : MonoBehaviour {
 		}
 
 		if(!GameInfoController.control.fadedIn){
-			this.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 			
 			_lerpTimer = 0.0f;
 			title.transform.localPosition = new Vector2(-Screen.width,title.transform.localPosition.y);
@@ -104,7 +103,7 @@ public class FadeScript : MonoBehaviour {
 			img.color = new Color(fadeColor.r, fadeColor.g, fadeColor.b, 0.0f);
 
 		} else if (GameInfoController.control.fadedIn){
-			this.gameObject.SetActive(true);
+			gameObject.SetActive(true);
 
 			_lerpTimer = 0.0f;
 			img.color = new Color(fadeColor.r, fadeColor.g, fadeColor.b, 1.0f);
@@ -145,7 +144,7 @@ public class FadeScript : MonoBehaviour {
 				title.GetComponent<RectTransform>().anchorMin = new Vector2(0.0f,0.0f);
 			}
 
-				this.gameObject.SetActive(true);
+				gameObject.SetActive(true);
 				_lerpTimer = 0.0f;
 				
 		
@@ -286,7 +285,7 @@ public class FadeScript : MonoBehaviour {
 			
 			_lerpTimer = 0.0f;
 			
-			this.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 
 			_currentlyFading = false;
 			hints_close();

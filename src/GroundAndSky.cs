@@ -663,8 +663,7 @@ public class GroundAndSky : MonoBehaviour
     /// </summary>
     public static Vector4 hexColor(float r, float g, float b, float a)
     {
-        Vector4 hex = new Vector4(r / 255, g / 255, b / 255, a / 255);
-        return hex;
+        return new Vector4(r / 255, g / 255, b / 255, a / 255);
     }
 
     private IEnumerator BackgroundUpdater_LVL_1(List<ColorSegment> color_segments)

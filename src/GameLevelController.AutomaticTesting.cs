@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
-using UnityEngine.SceneManagement;
 using GameAnalyticsSDK;
 
 public partial class GameLevelController : MonoBehaviour

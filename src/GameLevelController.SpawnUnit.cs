@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.UI;
-using UnityEngine.SceneManagement;
-using ArabicSupport;
 
 
 public partial class GameLevelController : MonoBehaviour

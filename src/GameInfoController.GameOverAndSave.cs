@@ -243,8 +243,7 @@ public partial class GameInfoController : MonoBehaviour
 
     #region Helper
     public static Vector4 hexColor(float r, float g, float b, float a){
-        Vector4 c = new Vector4(r / 255, g / 255, b / 255, a / 255);
-        return c;
+        return new Vector4(r / 255, g / 255, b / 255, a / 255);
     }
     #region Info Update and Setter Function
     /// <summary>

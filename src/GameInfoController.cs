@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using LitJson;
 using System.IO;
-using JavaScriptStringDictionary = System.Collections.Generic.Dictionary<string, object>;
-using JavaScriptArray = System.Collections.Generic.List<object>;
 using ArabicSupport;
 using System.Linq;
 

@@ -19,18 +19,18 @@ public class ItemDeleter : MonoBehaviour
 	private IEnumerator slowUpdate()
 	{
 		yield return new WaitForSeconds(1f);
-		if ((bool)Camera.main && allowedToBeDestroyed)
+		if (Camera.main != null && allowedToBeDestroyed)
 		{
 			// Half the visible width of an orthographic camera: orthographicSize is half the
 			// height, times the aspect ratio.
-			float cameraDivided = Camera.main.orthographicSize * (float)Screen.width / (float)Screen.height;
+			float cameraDivided = Camera.main.orthographicSize * Screen.width / Screen.height;
 			// Allows 9 units of margin behind the view but 100 ahead, so objects spawned far ahead
 			// are not removed.
-			if (base.transform.position.x < Camera.main.transform.position.x - (cameraDivided + 9f) || base.transform.position.x > Camera.main.transform.position.x + (cameraDivided + 100f))
+			if (transform.position.x < Camera.main.transform.position.x - (cameraDivided + 9f) || transform.position.x > Camera.main.transform.position.x + (cameraDivided + 100f))
 			{
-				Object.Destroy(base.gameObject);
+				Destroy(gameObject);
 				// Destroy is deferred to the end of the frame, so name is still readable here.
-				switch (base.name)
+				switch (name)
 				{
 				case "enemy_4":
 					GameInfoController.control.GameLevelControllerRef.GetComponent<GameLevelController>().spikesOnGroundSpawned = false;

@@ -7,10 +7,10 @@ public class ItemDeleterPureDistance : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
-		if ((bool)Camera.main && (base.transform.position.x < Camera.main.transform.position.x - 20f || base.transform.position.x > Camera.main.transform.position.x + 20f || base.transform.position.y < Camera.main.transform.position.y - 20f || base.transform.position.y > Camera.main.transform.position.y + 20f))
+		if (Camera.main != null && (transform.position.x < Camera.main.transform.position.x - 20f || transform.position.x > Camera.main.transform.position.x + 20f || transform.position.y < Camera.main.transform.position.y - 20f || transform.position.y > Camera.main.transform.position.y + 20f))
 		{
-			Object.Destroy(base.gameObject);
-			if (base.name == "enemy_8")
+			Destroy(gameObject);
+			if (name == "enemy_8")
 			{
 				// Clears the flag so another enemy_8 may spawn.
 				GameInfoController.control.GameLevelControllerRef.GetComponent<GameLevelController>().aeroplaneSpawned = false;

@@ -18,22 +18,22 @@ public class ItemDeleterPureDistanceValue : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		// A distance of 0 removes the object on the first check unless it sits exactly at the
 		// camera position.
-		if ((bool)Camera.main && (base.transform.position.x < Camera.main.transform.position.x - distance || base.transform.position.x > Camera.main.transform.position.x + distance || base.transform.position.y < Camera.main.transform.position.y - distance || base.transform.position.y > Camera.main.transform.position.y + distance))
+		if (Camera.main != null && (transform.position.x < Camera.main.transform.position.x - distance || transform.position.x > Camera.main.transform.position.x + distance || transform.position.y < Camera.main.transform.position.y - distance || transform.position.y > Camera.main.transform.position.y + distance))
 		{
 			// Spawn flags are cleared by object name, so renamed instances will not reset them.
-			if (base.name == "enemy_16")
+			if (name == "enemy_16")
 			{
 				GameInfoController.control.GameLevelControllerRef.GetComponent<GameLevelController>().realUfoSpawned = false;
 			}
-			else if (base.name == "enemy_6")
+			else if (name == "enemy_6")
 			{
 				GameInfoController.control.GameLevelControllerRef.GetComponent<GameLevelController>().griffinSpawned = false;
 			}
-			else if (base.name == "enemy_29")
+			else if (name == "enemy_29")
 			{
 				GameInfoController.control.GameLevelControllerRef.GetComponent<GameLevelController>().big_meteorite_spawned = false;
 			}
-			Object.Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 		StartCoroutine(slowUpdate());
 	}

@@ -9,12 +9,12 @@ public class ItemDisabler : MonoBehaviour
 
 	private void Update()
 	{
-		if ((bool)Camera.main)
+		if (Camera.main != null)
 		{
-			float cameraDivided = Camera.main.orthographicSize * (float)Screen.width / (float)Screen.height;
-			if (base.transform.position.x < Camera.main.transform.position.x - (cameraDivided + howFar))
+			float cameraDivided = Camera.main.orthographicSize * Screen.width / Screen.height;
+			if (transform.position.x < Camera.main.transform.position.x - (cameraDivided + howFar))
 			{
-				base.gameObject.SetActive(false);
+				gameObject.SetActive(false);
 			}
 		}
 	}

@@ -38,7 +38,7 @@ public class HiResScreenShots : MonoBehaviour
 		// takingScreen.
 		cameraToCapture.enabled = false;
 		cameraToCapture.gameObject.SetActive(false);
-		diffusion.eventReceiver = base.gameObject;
+		diffusion.eventReceiver = gameObject;
 	}
 
 	/// <summary>
@@ -47,8 +47,8 @@ public class HiResScreenShots : MonoBehaviour
 	/// </summary>
 	public void TakeHiResShot(float res, bool automated)
 	{
-		resWidth = (float)Screen.width * res;
-		resHeight = (float)Screen.height * res;
+		resWidth = Screen.width * res;
+		resHeight = Screen.height * res;
 		StartCoroutine(takingScreen(automated));
 	}
 
@@ -73,7 +73,7 @@ public class HiResScreenShots : MonoBehaviour
 			distanceText.text = (GameInfoController.control.unit.transform.position.x + GameInfoController.control.distanceOffsetter90000).ToString("n0") + to_show_meters_or_not_to_show;
 			cameraToCapture.transform.position = new Vector3(GameInfoController.control.unit.gameObject.transform.position.x, GameInfoController.control.unit.gameObject.transform.position.y, -10f);
 			// Clamps the camera height to at least 1.24 so the shot never drops below that level.
-			if ((double)cameraToCapture.transform.position.y < 1.24)
+			if (cameraToCapture.transform.position.y < 1.24)
 			{
 				cameraToCapture.transform.position = new Vector3(cameraToCapture.transform.position.x, 1.24f, -10f);
 			}
@@ -88,8 +88,8 @@ public class HiResScreenShots : MonoBehaviour
 			// The previous capture is no longer shown once this one replaces it.
 			if (screenShot != null)
 			{
-				Object.Destroy(screenShot);
-				Object.Destroy(newscreen);
+				Destroy(screenShot);
+				Destroy(newscreen);
 			}
 			screenShot = new Texture2D((int)resWidth, (int)resHeight, TextureFormat.RGB24, false);
 			cameraToCapture.Render();
@@ -101,7 +101,7 @@ public class HiResScreenShots : MonoBehaviour
 			newscreen = Sprite.Create(screenShot, new Rect(0f, 0f, (int)resWidth, (int)resHeight), new Vector2(0f, 0f));
 			cameraToCapture.targetTexture = null;
 			RenderTexture.active = null;
-			Object.Destroy(rt);
+			Destroy(rt);
 			cameraToCapture.enabled = false;
 			cameraToCapture.gameObject.SetActive(false);
 			myScreenShot.GetComponent<Image>().sprite = newscreen;

@@ -62,7 +62,7 @@ public class Message_Before_Start_Script : MonoBehaviour
 			txt2.resizeTextMaxSize = 200;
 			shells_reward_num.text = "+25";
 			shells_reward_num.transform.parent.parent.gameObject.SetActive(true);
-			base.gameObject.transform.parent.gameObject.SetActive(true);
+			gameObject.transform.parent.gameObject.SetActive(true);
 			txtBtn.text = GameInfoController.TranslateWord(GameInfoController.Word.okay);
 			// The reward is added and won_something cleared before saving, so it is granted only
 			// once.
@@ -73,8 +73,8 @@ public class Message_Before_Start_Script : MonoBehaviour
 		else
 		{
 			// Hides both this window and its parent when there is nothing to show.
-			base.gameObject.transform.parent.gameObject.SetActive(false);
-			base.gameObject.SetActive(false);
+			gameObject.transform.parent.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 		}
 		// Language fonts are still applied even when the window was just hidden.
 		if (GameInfoController.language == GameInfoController.Language.Arabic)
@@ -155,7 +155,7 @@ public class Message_Before_Start_Script : MonoBehaviour
 
 	public void Clicked_Close_Window()
 	{
-		base.gameObject.SetActive(false);
+		gameObject.SetActive(false);
 		// When a message was pending before game over, closing this window opens the game-over
 		// window and stops camera follow.
 		if (GameInfoController.control.need_to_show_message_before_game_over)
@@ -185,8 +185,8 @@ public class Message_Before_Start_Script : MonoBehaviour
 		txt2.resizeTextMaxSize = 200;
 		GameInfoController.control.playerShells += 25;
 		txt2.gameObject.SetActive(true);
-		base.gameObject.transform.parent.gameObject.SetActive(true);
-		base.gameObject.SetActive(true);
+		gameObject.transform.parent.gameObject.SetActive(true);
+		gameObject.SetActive(true);
 		GameInfoController.control.Save();
 	}
 }

@@ -113,12 +113,12 @@ public class MoverScript : MonoBehaviour
 		Vector3 targetPosition = new Vector3(Mathf.Cos(Time.timeSinceLevelLoad * randomTimeX) * randomX, Mathf.Sin(Time.timeSinceLevelLoad * randomTimeY) * randomY, zPos);
 		// Lerp by deltaTime eases toward the target instead of snapping; the target is tripled, so
 		// randomX 0.2 gives up to 0.6 units.
-		base.transform.localPosition = Vector3.Lerp(base.transform.localPosition, targetPosition * 3f, Time.deltaTime);
+		transform.localPosition = Vector3.Lerp(transform.localPosition, targetPosition * 3f, Time.deltaTime);
 		float angle = Mathf.Cos(Time.timeSinceLevelLoad * randomTimeRot) * randomRot;
 		// Rebuilds the current rotation from its z angle alone, so any x or y tilt is dropped.
-		Quaternion currentRotation = Quaternion.AngleAxis(base.transform.localRotation.eulerAngles.z, Vector3.forward);
+		Quaternion currentRotation = Quaternion.AngleAxis(transform.localRotation.eulerAngles.z, Vector3.forward);
 		// Angle is scaled by 5 degrees, e.g. randomRot 2 swings up to 10 degrees.
 		Quaternion targetRotation = Quaternion.AngleAxis(angle * 5f, Vector3.forward);
-		base.transform.localRotation = Quaternion.Slerp(currentRotation, targetRotation, Time.deltaTime);
+		transform.localRotation = Quaternion.Slerp(currentRotation, targetRotation, Time.deltaTime);
 	}
 }

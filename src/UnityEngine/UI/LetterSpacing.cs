@@ -19,29 +19,29 @@ namespace UnityEngine.UI
 		{
 			get
 			{
-				return this.m_spacing;
+				return m_spacing;
 			}
 			set
 			{
 				// Skips the vertex rebuild when the value is unchanged.
-				if (this.m_spacing == value)
+				if (m_spacing == value)
 				{
 					return;
 				}
-				this.m_spacing = value;
-				if (this.graphic != null)
+				m_spacing = value;
+				if (graphic != null)
 				{
-					this.graphic.SetVerticesDirty();
+					graphic.SetVerticesDirty();
 				}
 			}
 		}
 		public override void ModifyVertices(List<UIVertex> verts)
 		{
-			if (!this.IsActive())
+			if (!IsActive())
 			{
 				return;
 			}
-			Text text = base.GetComponent<Text>();
+			Text text = GetComponent<Text>();
 			if (text == null)
 			{
 				Debug.LogWarning("LetterSpacing: Missing Text component");
@@ -53,7 +53,7 @@ namespace UnityEngine.UI
 			});
 			// Spacing is relative to font size: spacing 10 at fontSize 40 moves each letter 4
 			// units from the previous.
-			float letterOffset = this.spacing * (float)text.fontSize / 100f;
+			float letterOffset = spacing * text.fontSize / 100f;
 			float alignmentFactor = 0f;
 			int glyphIdx = 0;
 			switch (text.alignment)
@@ -79,7 +79,7 @@ namespace UnityEngine.UI
 				string line = lines[lineIdx];
 				// Shifts centred and right-aligned lines back so the added width spreads around
 				// the anchor; a 5-letter centred line moves back 2 offsets.
-				float lineOffset = (float)(line.Length - 1) * letterOffset * alignmentFactor;
+				float lineOffset = (line.Length - 1) * letterOffset * alignmentFactor;
 				for (int charIdx = 0; charIdx < line.Length; charIdx++)
 				{
 					// Each glyph is assumed to own four consecutive vertices.
@@ -97,7 +97,7 @@ namespace UnityEngine.UI
 					UIVertex vert2 = verts[idx2];
 					UIVertex vert3 = verts[idx3];
 					UIVertex vert4 = verts[idx4];
-					Vector3 offset = Vector3.right * (letterOffset * (float)charIdx - lineOffset);
+					Vector3 offset = Vector3.right * (letterOffset * charIdx - lineOffset);
 					vert1.position += offset;
 					vert2.position += offset;
 					vert3.position += offset;

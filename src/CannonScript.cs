@@ -472,28 +472,28 @@ public class CannonScript : MonoBehaviour {
 			turret.transform.rotation = Quaternion.Slerp (turret.transform.rotation, angle, Time.deltaTime * cannon_rotate_speed);
 
 			//check weather the turret only looks left or down, and then it wont go out of that direction
-			float leftyy = Vector3.Dot (Vector3.up, turret.transform.right);
+			float barrelY = Vector3.Dot (Vector3.up, turret.transform.right);
 
-			float downside = Vector3.Dot (Vector3.right, turret.transform.right);
+			float barrelX = Vector3.Dot (Vector3.right, turret.transform.right);
 
-			float downsideDegrees, leftSideDegrees;
+			float minBarrelX, minBarrelY;
 			if (gameObject.name == "cannon9") {
-				downsideDegrees = 0.7f;
-				leftSideDegrees = -0.17f;
+				minBarrelX = 0.7f;
+				minBarrelY = -0.17f;
 			} else {
-				downsideDegrees = 0.1f;
-				leftSideDegrees = -0.25f;
+				minBarrelX = 0.1f;
+				minBarrelY = -0.25f;
 			}
 
 			// If the barrel passes the limit, snap it to the angle whose cosine (or sine) is the
 			// limit. With 0.1 that is acos(0.1), about 84.3 degrees.
-			if(downside <= downsideDegrees)
+			if(barrelX <= minBarrelX)
 			{
-				turret.transform.rotation = Quaternion.AngleAxis(Mathf.Acos(downsideDegrees) * Mathf.Rad2Deg, Vector3.forward);
+				turret.transform.rotation = Quaternion.AngleAxis(Mathf.Acos(minBarrelX) * Mathf.Rad2Deg, Vector3.forward);
 			}
-			else if (leftyy <= leftSideDegrees)
+			else if (barrelY <= minBarrelY)
 			{
-				turret.transform.rotation = Quaternion.AngleAxis(Mathf.Asin(leftSideDegrees) * Mathf.Rad2Deg, Vector3.forward);
+				turret.transform.rotation = Quaternion.AngleAxis(Mathf.Asin(minBarrelY) * Mathf.Rad2Deg, Vector3.forward);
 			}
 
 

@@ -89,7 +89,7 @@ public class Cannon_10Script : MonoBehaviour
         {
             if (GameInfoController.control.unit.transform.position.x > 30f)
             {
-                Destroy(this.gameObject);
+                Destroy(gameObject);
                 yield break;
             }
         }
@@ -187,7 +187,7 @@ public class Cannon_10Script : MonoBehaviour
             GameInfoController.control.automatic_cannon_shooting_at_100_percent != true
         )
         {
-            _turretDirection = (Vector2)(turret_actual_center_pos.transform.position - turretEnd.transform.position).normalized;
+            _turretDirection = (turret_actual_center_pos.transform.position - turretEnd.transform.position).normalized;
             // The impulse is the direction times (-strength * turretStrength - 20). For example,
             // strength 5 with turretStrength 10 scales the direction by -70.
             GameInfoController.control.unitScriptRef.rb.AddForce(_turretDirection * (-_strength * turretStrength + turretLowestOffSet), ForceMode2D.Impulse);
@@ -285,21 +285,21 @@ public class Cannon_10Script : MonoBehaviour
             desiredRot *= Quaternion.Euler(0, 0, 90);
             turret.transform.rotation = Quaternion.Slerp(turret.transform.rotation, desiredRot, Time.deltaTime * cannon_rotate_speed);
 
-            float newMinY = Vector3.Dot(Vector3.up, turret.transform.right);
+            float barrelY = Vector3.Dot(Vector3.up, turret.transform.right);
 
-            float newMinX = Vector3.Dot(Vector3.right, turret.transform.right);
-            float invertedX = 0.3f;
-            float invertedY = -0.14f;
+            float barrelX = Vector3.Dot(Vector3.right, turret.transform.right);
+            float minBarrelX = 0.3f;
+            float minBarrelY = -0.14f;
 
             // Clamps the aim. If the barrel's right axis has x at most 0.3, it snaps to acos(0.3),
             // about 72.5 degrees. If its y is at most -0.14, it snaps to about -8 degrees.
-            if (newMinX <= invertedX)
+            if (barrelX <= minBarrelX)
             {
-                turret.transform.rotation = Quaternion.AngleAxis(Mathf.Acos(invertedX) * Mathf.Rad2Deg, Vector3.forward);
+                turret.transform.rotation = Quaternion.AngleAxis(Mathf.Acos(minBarrelX) * Mathf.Rad2Deg, Vector3.forward);
             }
-            else if (newMinY <= invertedY)
+            else if (barrelY <= minBarrelY)
             {
-                turret.transform.rotation = Quaternion.AngleAxis(Mathf.Asin(invertedY) * Mathf.Rad2Deg, Vector3.forward);
+                turret.transform.rotation = Quaternion.AngleAxis(Mathf.Asin(minBarrelY) * Mathf.Rad2Deg, Vector3.forward);
             }
         }
     }

@@ -130,7 +130,7 @@ public class cannon_7Script : MonoBehaviour
         if (Camera.main != null)
             if (GameInfoController.control.unit.transform.position.x > 20f)
             {
-                Destroy(this.gameObject);
+                Destroy(gameObject);
                 yield break;
             }
         StartCoroutine(slowUpdate());
@@ -323,19 +323,19 @@ public class cannon_7Script : MonoBehaviour
             // Offset of 70 degrees aligns the turret sprite's barrel with the aim direction.
             rotation *= Quaternion.Euler(0, 0, 70);
             turret.transform.rotation = Quaternion.Slerp(turret.transform.rotation, rotation, Time.deltaTime * cannon_rotate_speed);
-            float dotProduct = Vector3.Dot(Vector3.up, turret.transform.right);
-            float dotProduct2 = Vector3.Dot(Vector3.right, turret.transform.right);
-            float maxAngle = 0.6f;
-            float maxAngle2 = -0.25f;
+            float barrelY = Vector3.Dot(Vector3.up, turret.transform.right);
+            float barrelX = Vector3.Dot(Vector3.right, turret.transform.right);
+            float minBarrelX = 0.6f;
+            float minBarrelY = -0.25f;
             // Clamps the turret: when its right axis has an x below 0.6 it snaps to acos(0.6) ≈
             // 53°, and when its y drops to -0.25 or below it snaps to asin(-0.25) ≈ -14.5°.
-            if (dotProduct2 <= maxAngle)
+            if (barrelX <= minBarrelX)
             {
-                turret.transform.rotation = Quaternion.AngleAxis(Mathf.Acos(maxAngle) * Mathf.Rad2Deg, Vector3.forward);
+                turret.transform.rotation = Quaternion.AngleAxis(Mathf.Acos(minBarrelX) * Mathf.Rad2Deg, Vector3.forward);
             }
-            else if (dotProduct <= maxAngle2)
+            else if (barrelY <= minBarrelY)
             {
-                turret.transform.rotation = Quaternion.AngleAxis(Mathf.Asin(maxAngle2) * Mathf.Rad2Deg, Vector3.forward);
+                turret.transform.rotation = Quaternion.AngleAxis(Mathf.Asin(minBarrelY) * Mathf.Rad2Deg, Vector3.forward);
             }
         }
     }

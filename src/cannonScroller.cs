@@ -62,8 +62,7 @@ public class cannonScroller : MonoBehaviour
         UpdateDescriptions(bttns[currentlySelectedItem].GetComponent<ID>().IDnum);
         Progressional_Locks();
         Load_Cannon_Images();
-        int bttnsLength = bttns.Length;
-        distance = new float[bttnsLength];
+        distance = new float[bttns.Length];
         // This is the spacing between neighbouring buttons in holder units. Index 3 snaps the
         // holder to x = 3 * -132 = -396.
         bttnsDistance = 132;

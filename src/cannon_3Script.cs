@@ -66,7 +66,7 @@ public class cannon_3Script : MonoBehaviour
         {
             if (GameInfoController.control.unit.transform.position.x > 20f)
             {
-                Destroy(this.gameObject);
+                Destroy(gameObject);
                 yield break;
             }
         }
@@ -87,7 +87,7 @@ public class cannon_3Script : MonoBehaviour
         GameInfoController.control.unit.SetActive(true);
         GameInfoController.control.unit.transform.position = new Vector2(7f, 3.6f);
 
-        unitjoint = holder3.AddComponent<HingeJoint2D>() as HingeJoint2D;
+        unitjoint = holder3.AddComponent<HingeJoint2D>();
         unitjoint.connectedBody = GameInfoController.control.unitScriptRef.rb;
         unitjoint.anchor = new Vector2(0f, 2.01f);
         topstring.sortingLayerName = "unit";
@@ -102,9 +102,9 @@ public class cannon_3Script : MonoBehaviour
         // direction, power and strength with fixed values.
         if (GameInfoController.control.automatic_cash_collecting || GameInfoController.control.automatic_cannon_shooting_at_100_percent)
         {
-            Vector3 myv = new Vector3(220.1f, 64.7f, 0f);
-            MouseHold(myv);
-            MouseUp(myv);
+            Vector3 autoTouchPos = new Vector3(220.1f, 64.7f, 0f);
+            MouseHold(autoTouchPos);
+            MouseUp(autoTouchPos);
             _strength = 1f;
         }
 
@@ -253,7 +253,7 @@ public class cannon_3Script : MonoBehaviour
 
             // The unit is pinned to the arrow by a hinge whose angle limits are both 0, so the
             // unit cannot swing around the arrow in flight.
-            arrow.GetComponent<bowArrow_Script>().arrowToUnitJoint = arrow.gameObject.AddComponent<HingeJoint2D>() as HingeJoint2D;
+            arrow.GetComponent<bowArrow_Script>().arrowToUnitJoint = arrow.gameObject.AddComponent<HingeJoint2D>();
             arrow.GetComponent<bowArrow_Script>().arrowToUnitJoint.connectedBody = GameInfoController.control.unitScriptRef.rb;
             arrow.GetComponent<bowArrow_Script>().arrowToUnitJoint.anchor = new Vector2(0f, 0f);
             JointAngleLimits2D limitss = arrow.GetComponent<bowArrow_Script>().arrowToUnitJoint.limits;

@@ -78,7 +78,7 @@ public class cannon_5Script : MonoBehaviour {
         if (Camera.main != null)
             if (GameInfoController.control.unit.transform.position.x > 20f)
             {
-                Destroy(this.gameObject);
+                Destroy(gameObject);
                 yield break;
             }
         // Restarts itself as a fresh coroutine rather than looping, so each check spawns a new one

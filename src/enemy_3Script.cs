@@ -69,7 +69,7 @@ public class enemy_3Script : MonoBehaviour {
         GameInfoController.control.cameraFollowRef.moveCameraToTheLeft = 0;
 
 
-        GameInfoController.control.cameraFollowRef.objectToFollow = this.gameObject;
+        GameInfoController.control.cameraFollowRef.objectToFollow = gameObject;
         //follow mouth
         
         GetComponent<Animator>().enabled = true;

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
-using UnityEngine.UI;
 
 /// <summary>
 /// Cannon launcher stage: the player drags to aim the turret, the power bar oscillates while

@@ -1,7 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
-using ArabicSupport;
-using UnityEngine.SceneManagement;
 using System.Collections;
 
 public class Enemy_10Script : MonoBehaviour

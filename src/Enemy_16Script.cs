@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using UnityEngine.EventSystems;
 
 public class Enemy_16Script : MonoBehaviour
 {

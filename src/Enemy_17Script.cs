@@ -1,5 +1,4 @@
 using UnityEngine;
-using ArabicSupport;
 
 //At times certain sounds while certain characters specials are active are not welcome
 //Since this is fantastical of science fiction.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ArabicSupport;
 
 //This is to act as the banana peel that makes the character slide uncontrolably when 
 //he stepps on the object

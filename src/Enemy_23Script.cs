@@ -1,5 +1,4 @@
 using UnityEngine;
-using ArabicSupport;
 
 //This is the passenger car enemy
 public class Enemy_23Script : MonoBehaviour

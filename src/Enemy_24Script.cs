@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 //This is the whale cannon script
 public class Enemy_24Script : MonoBehaviour

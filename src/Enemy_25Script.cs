@@ -1,5 +1,4 @@
 using UnityEngine;
-using ArabicSupport;
 
 public class Enemy_25Script : MonoBehaviour
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using ArabicSupport;
 
 /// <summary>
 /// Popup explaining the bow weapon. While it is shown the game is frozen, and it stays frozen until

@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
-using ArabicSupport;
 
 public class Shopper_Guy_Script : MonoBehaviour
 {

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
-using UnityEngine.UI;
 
 /// <summary>
 /// Bow launcher stage: the unit hangs from the bow by a hinge, dragging moves the string point, and

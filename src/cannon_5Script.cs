@@ -1,7 +1,5 @@
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Launcher that holds the unit on a hinge at the strings connector, lets a touch drag aim the pull

@@ -29,7 +29,7 @@ public class Enemy_7Script : MonoBehaviour {
 
     public void randomizeItem() {
         // Int Range excludes items_spawn_max, so that value is never rolled.
-        int item = UnityEngine.Random.Range(cc.items_spawn_min, cc.items_spawn_max);
+        int item = Random.Range(cc.items_spawn_min, cc.items_spawn_max);
         // Unlike the other types, the coin's upper bound is the raw possibility value, not offset
         // plus possibility.
         if ((item >= cc.cash_small_start_offset) && (item < cc.cash_small_possibility)) {

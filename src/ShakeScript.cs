@@ -36,8 +36,8 @@ public class ShakeScript : MonoBehaviour {
 
 
 
-        float x = UnityEngine.Random.Range(3f, 10f);
-        float y = UnityEngine.Random.Range(3f, 10f);
+        float x = Random.Range(3f, 10f);
+        float y = Random.Range(3f, 10f);
 
         x = x * mag;
         y = y * mag;
